@@ -1,0 +1,7 @@
+namespace FensaNor.EPRF.Configurations
+{
+    public class CultureConfigurations
+    {
+        public string DefaultCulture { get; set; } = "en-MY";
+    }
+}

@@ -1,0 +1,6 @@
+namespace EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics;
+
+public interface IDepartmentPurchaseRequisitionFormAnalyticDetail : IPurchaseRequisitionFormAnalyticDetail
+{
+    string Department { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
+
+public enum FieldType
+{
+    HIP,
+    LWP,
+    FPSO,
+    Others,
+}

@@ -1,0 +1,12 @@
+namespace EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
+
+public enum Status
+{
+    Canceled,
+    New,
+    Pending,
+    Approved,
+    Rejected,
+    Closed,
+    Draft,
+}

@@ -1,0 +1,52 @@
+namespace FensaNor.EPRF.Domain.ReportAPI
+{
+    using System;
+    
+    using System.Collections.Concurrent;
+    using System.ComponentModel.DataAnnotations;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Linq.Expressions;
+    using System.Runtime.CompilerServices;
+    using Brinotro.Core.Domain.Entities;
+    using Brinotro.Core.Domain.Entities.Common;
+    using Newtonsoft.Json;
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.0.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v13.0.1.0))")]
+    public class DailyGlycolPump : BaseEntityType
+    {
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("id", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public long Id { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("extras", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Extras { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("date", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.DateTimeOffset Date { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("glycolPumpName", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string GlycolPumpName { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("status", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Status { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("remark", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Remark { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("xmin", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public long Xmin { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("glycolPump", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public FensaNor.EPRF.Domain.ReportAPI.GlycolPump GlycolPump { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("combinedDailyReport", Required=Newtonsoft.Json.Required.Default, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public FensaNor.EPRF.Domain.ReportAPI.CombinedDailyReport CombinedDailyReport { get; set; }
+        
+        [Newtonsoft.Json.JsonPropertyAttribute("dateUI", Required=Newtonsoft.Json.Required.DisallowNull, NullValueHandling=Newtonsoft.Json.NullValueHandling.Ignore)]
+        public System.DateTimeOffset DateUI { get; set; }
+    
+        public DailyGlycolPump()
+        {
+        }
+    }
+
+}
