@@ -1,0 +1,60 @@
+/*
+ * Stand-in for the maker's library Affra.Core (not served by any registry): running an OData LINQ
+ * query, with its total count when asked, and appending a Radzen grid's filters, sorts and paging.
+ */
+using Microsoft.OData.Client;
+using Radzen;
+
+namespace Affra.Core.Domain.Extensions
+{
+    /// <summary>The rows of one query; Count is the total the service reported ($count), else the rows' number.</summary>
+    public class QueryCollection<T>(IReadOnlyList<T> items, long? totalCount) : IEnumerable<T>
+    {
+        public int Count { get; } = (int)(totalCount ?? items.Count);
+
+        public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public static class QueryableExtensions
+    {
+        public static async Task<QueryCollection<T>> ToCollectionAsync<T>(this IQueryable<T> query, bool count = false, CancellationToken cancellationToken = default)
+        {
+            var dataServiceQuery = (DataServiceQuery<T>)query;
+            if (count)
+            {
+                dataServiceQuery = dataServiceQuery.IncludeCount();
+            }
+            var response = (QueryOperationResponse<T>)await dataServiceQuery.ExecuteAsync(cancellationToken);
+            var items = response.ToList();
+            return new QueryCollection<T>(items, count ? response.Count : null);
+        }
+
+        public static async Task<T?> FirstOrDefaultAsync<T>(this IQueryable<T> query, CancellationToken cancellationToken = default)
+        {
+            return (await query.Take(1).ToCollectionAsync(cancellationToken: cancellationToken)).FirstOrDefault();
+        }
+
+        public static IQueryable<T> AppendQuery<T>(this IQueryable<T> query, IEnumerable<FilterDescriptor>? filters, int? skip, int? top, IEnumerable<SortDescriptor>? sorts)
+        {
+            if (filters?.Any() == true)
+            {
+                query = query.Where(filters, LogicalFilterOperator.And, FilterCaseSensitivity.CaseInsensitive);
+            }
+            if (sorts?.Any() == true)
+            {
+                query = query.OrderBy(string.Join(",", sorts.Select(s => s.Property + (s.SortOrder == SortOrder.Descending ? " desc" : " asc"))));
+            }
+            if (skip != null)
+            {
+                query = query.Skip(skip.Value);
+            }
+            if (top != null)
+            {
+                query = query.Take(top.Value);
+            }
+            return query;
+        }
+    }
+}
