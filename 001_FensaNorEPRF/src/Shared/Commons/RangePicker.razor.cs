@@ -154,7 +154,7 @@ public class RangePicker : ComponentBase
             builder.AddComponentParameter(61, "Value", selectedDateTimes);
             builder.AddComponentParameter(62, "Size", "large");
             builder.AddComponentParameter(63, "AllowClear", AllowClear);
-            builder.AddComponentParameter(64, "OnChange", EventCallback.Factory.Create<DateRangeChangedEventArgs>(this, OnRangeChangedAsync));
+            builder.AddComponentParameter(64, "OnChange", EventCallback.Factory.Create<DateRangeChangedEventArgs<DateTime?[]>>(this, OnRangeChangedAsync));
             // Once a start is known, days later than one year after it are disabled; with no
             // start, every day stays selectable.
             builder.AddComponentParameter(65, "DisabledDate", (Func<DateTime, bool>)(dateTime => selectedDateTime.HasValue && dateTime > selectedDateTime.Value.AddYears(1)));
@@ -162,7 +162,7 @@ public class RangePicker : ComponentBase
         }
     }
 
-    private async Task OnRangeChangedAsync(DateRangeChangedEventArgs changedEvent)
+    private async Task OnRangeChangedAsync(DateRangeChangedEventArgs<DateTime?[]> changedEvent)
     {
         // The first date becomes the start. A null Dates array or a null first entry is handled as
         // a clear.

@@ -136,7 +136,7 @@ public class DialogPRFExport : ComponentBase
                         .ReportReceiptRepository.Get()
                         .Where(x => x.ReferenceId == receiptId) as DataServiceQuery<ReportReceipt>)
                         .FirstOrDefaultAsync();
-                    if (receipt.Status == ReportGenerationStatus.Succeeded)
+                    if (receipt.Status == ReportGenerationStatus.Completed)
                     {
                         this.isGenerating= false;
                     }

@@ -266,7 +266,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                     editBuilder.CloseComponent();
                 });
 
-            if (IsShowAllColumn || PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.PMELead)
+            if (IsShowAllColumn || PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval)
             {
                 AddColumn(builder, 5, "PersonInCharge.Name", "Person In Charge", "150px",
                     item => cellBuilder => cellBuilder.AddContent(0, item.PersonInCharge?.Name),
@@ -450,27 +450,27 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         private bool IsDisableCheckBox()
         {
             return Disabled ||
-                (PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.PMELead &&
-                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.Draft &&
-                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.RequestorStaffOrLead &&
-                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.ClosedForm);
+                (PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval &&
+                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.InitialCreation &&
+                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.EndorsementSubmitForApproval &&
+                PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.FocalPersonAssigned);
         }
 
         private bool IsDisableAssignPersonInCharge()
         {
-            return PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.PMELead;
+            return PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval;
         }
 
         private bool IsDisablePoNumberField()
         {
-            return PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.ClosedForm;
+            return PurchaseRequisitionForm.CurrentStep != PurchaseRequisitionFormStep.FocalPersonAssigned;
         }
 
         private bool AllowToEdit()
         {
             return !Disabled &&
-                (PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.Draft ||
-                PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.OriginatorStaffOrLeadReview);
+                (PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.InitialCreation ||
+                PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.EndorsementSubmitForApproval);
         }
 
         private async Task EditRow(Item item)
@@ -797,7 +797,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
         private List<Item> SelectAllItem()
         {
-            if (PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.ClosedForm)
+            if (PurchaseRequisitionForm.CurrentStep == PurchaseRequisitionFormStep.FocalPersonAssigned)
             {
                 return PurchaseRequisitionForm
                         .PurchaseRequisitionFormDetail.Items
@@ -810,15 +810,15 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
         private bool ValidateIsCheckboxVisible(Item data)
         {
-            if (PurchaseRequisitionForm.CurrentStep <= PurchaseRequisitionFormStep.PMELead)
+            if (PurchaseRequisitionForm.CurrentStep <= PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval)
             {
                 return !Disabled;
             }
 
-            if (PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.ClosedForm)
+            if (PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.FocalPersonAssigned)
             {
                 return (
-                    PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.ClosedForm 
+                    PurchaseRequisitionForm.CurrentStep >= PurchaseRequisitionFormStep.FocalPersonAssigned 
                     && data.PersonInCharge.Email == GlobalDataSource.User.Email);
             }
 

@@ -257,7 +257,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
             }
             else
             {
-                query = query.Where(prf => prf.Status != Status.Cancelled).Where(prf  => prf.Status != Status.Draft);
+                query = query.Where(prf => prf.Status != Status.Canceled).Where(prf  => prf.Status != Status.Draft);
             }
 
             if (EPRFFilter.ApprovalStatus != null)
@@ -359,6 +359,8 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         /// <returns>
         /// An asynchronous result.
         /// </returns>
+        public Task NewAsync() => DuplicateAsync(new PurchaseRequisitionForm { PurchaseRequisitionFormDetail = new PurchaseRequisitionFormDetail() });
+
         private async Task DuplicateAsync(PurchaseRequisitionForm data)
         {
             var purchaseRequisitionForm = new PurchaseRequisitionForm
@@ -373,8 +375,8 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 RequiredDateTimeUI = null,
                 TargetDeliveryDateTime = null,
                 Justification = data.Justification,
-                Status = Status.Submitted,
-                CurrentStep = PurchaseRequisitionFormStep.SubmitForm,
+                Status = Status.New,
+                CurrentStep = PurchaseRequisitionFormStep.InitialCreation,
                 PurchaseRequisitionFormDetail = new PurchaseRequisitionFormDetail()
                 {
                     Items = data.PurchaseRequisitionFormDetail.Items,
@@ -1121,9 +1123,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             switch (context.ApprovalStatus)
             {
-                case ApprovalStatus.Pending:
-                case ApprovalStatus.Pending_For_Approval:
-                case ApprovalStatus.Pending_For_Review:
+                case ApprovalStatus.PendingForOIMApproval:
+                case ApprovalStatus.PendingForOperationEngineerApproval:
+                case ApprovalStatus.PendingForOperationManagerApproval:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1131,9 +1133,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.ApprovalStatus?.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case ApprovalStatus.Rejected:
-                case ApprovalStatus.Sendback_To_Originator:
-                case ApprovalStatus.Sendback_To_Previous:
+                case ApprovalStatus.OIMRejected:
+                case ApprovalStatus.OperationEngineerRejected:
+                case ApprovalStatus.OperationManagerRejected:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1141,9 +1143,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.ApprovalStatus?.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case ApprovalStatus.Approved:
-                case ApprovalStatus.Verified:
-                case ApprovalStatus.Reviewed:
+                case ApprovalStatus.OIMApproved:
+                case ApprovalStatus.OperationEngineerApproved:
+                case ApprovalStatus.OperationManagerApproved:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1151,7 +1153,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.ApprovalStatus?.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case ApprovalStatus.None:
+                case ApprovalStatus.Canceled:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1195,7 +1197,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.Status.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case Status.Submitted:
+                case Status.New:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1203,7 +1205,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.Status.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case Status.Completed:
+                case Status.Closed:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1211,7 +1213,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.Status.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case Status.Cancelled:
+                case Status.Canceled:
                     return builder =>
                     {
                         builder.OpenComponent<AntDesign.Tooltip>(1);
@@ -1240,7 +1242,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         {
             switch (context.MaximoPurchaseOrderStatus)
             {
-                case MaximoStatus.NotStarted:
+                case MaximoStatus.PendingForDelivery:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);
@@ -1248,7 +1250,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         builder.AddAttribute(3, "Text", stringLocalizer[context.MaximoPurchaseOrderStatus.ToString()].Value);
                         builder.CloseComponent();
                     };
-                case MaximoStatus.Completed:
+                case MaximoStatus.Delivered:
                     return builder =>
                     {
                         builder.OpenComponent<RadzenBadge>(1);

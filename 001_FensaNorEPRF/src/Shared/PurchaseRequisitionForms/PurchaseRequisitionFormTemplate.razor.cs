@@ -34,6 +34,7 @@ using NotificationODataService.Brinotro.Service.Notification.Domain.PersonalMess
 using Message = NotificationODataService.Brinotro.Service.Notification.Domain.PersonalMessages.Message;
 using DialogService = Radzen.DialogService;
 using DialogOptions = Radzen.DialogOptions;
+using INotificationService = FensaNor.EPRF.Domain.Notifications.INotificationService;
 
 namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms;
 
@@ -312,9 +313,9 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 	/// </summary>
 	protected override async Task OnInitializedAsync()
     {
-        if (Item!.CurrentStep == PurchaseRequisitionFormStep.Evaluation)
+        if (Item!.CurrentStep == PurchaseRequisitionFormStep.OperationEngineerEvaluationForApproval)
         {
-            Item!.CurrentStep = PurchaseRequisitionFormStep.Endorsed;
+            Item!.CurrentStep = PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval;
         }
 
         editContext = new EditContext(Item!);
@@ -420,34 +421,34 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
         switch (Item.CurrentStep)
         {
-            case PurchaseRequisitionFormStep.Create:
+            case PurchaseRequisitionFormStep.InitialCreation:
                 {
                     disableAllInput = false;
                     disableAddItemButton = false;
                     break;
                 }
-            case PurchaseRequisitionFormStep.EndorsementApproved:
+            case PurchaseRequisitionFormStep.EndorsementSubmitForApproval:
                 {
                     disableAllInput = false;
                     disableAddItemButton = false;
                     break;
                 }
-            case PurchaseRequisitionFormStep.Endorsed:
+            case PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval:
                 {
                     disableAddItemButton = operationEngineerApprovers.All(x => !GlobalDataSource!.User.Email.Equals(x.Email, StringComparison.OrdinalIgnoreCase));
                     break;
                 }
-            case PurchaseRequisitionFormStep.EvaluationOperationEngineerApproval:
+            case PurchaseRequisitionFormStep.OperationManagerForApproval:
                 {
                     disableAllInput = operationEngineerApprovers.All(x => !GlobalDataSource!.User.Email.Equals(x.Email, StringComparison.OrdinalIgnoreCase));
                     break;
                 }
-            case PurchaseRequisitionFormStep.FocalPersonWorkProcess:
+            case PurchaseRequisitionFormStep.FocalPersonAssigned:
                 {
                     disableAddItemButton = !Item.PurchaseRequisitionFormDetail.Items.Where(x => x.PersonInCharge.Email == GlobalDataSource!.User.Email).Any();
                     break;
                 }
-            case PurchaseRequisitionFormStep.ItemReceived:
+            case PurchaseRequisitionFormStep.Completed:
                 {
                     break;
                 }
@@ -658,7 +659,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
         switch (Item!.CurrentStep)
         {
-            case PurchaseRequisitionFormStep.Create:
+            case PurchaseRequisitionFormStep.InitialCreation:
                 {
                     if (await OnCreateButtonClickAsync())
                     {
@@ -667,12 +668,12 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
                     break;
                 }
-            case PurchaseRequisitionFormStep.EndorsementApproved:
+            case PurchaseRequisitionFormStep.EndorsementSubmitForApproval:
                 {
                     await OnEndorsementSubmitButtonClickAsync();
                     break;
                 }
-            case PurchaseRequisitionFormStep.FocalPersonWorkProcess:
+            case PurchaseRequisitionFormStep.FocalPersonAssigned:
                 {
                     await OnUpdateButtonClickAsync();
                     break;
@@ -707,7 +708,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 return false;
             }
 
-            Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementApproved;
+            Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementSubmitForApproval;
 
             var isDraft = Item.Status == Status.Draft;
 
@@ -876,9 +877,9 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
     {
         try
         {
-            Item!.ApprovalStatus = ApprovalStatus.Endorsed;
-            Item.Status = Status.Applied;
-            Item.CurrentStep = PurchaseRequisitionFormStep.Endorsement;
+            Item!.ApprovalStatus = ApprovalStatus.PendingForOIMApproval;
+            Item.Status = Status.Pending;
+            Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementPendingForApproval;
             Item.LastActionBy = GlobalDataSource!.User.Email;
             Item.UpdatedAtUI = DateTime.Now;
 
@@ -1068,9 +1069,9 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (result == true)
             {
-                Item!.CurrentStep = PurchaseRequisitionFormStep.ItemReceived;
-                Item.Status = Status.Cancelled;
-                Item.ApprovalStatus = ApprovalStatus.Cancelled;
+                Item!.CurrentStep = PurchaseRequisitionFormStep.Completed;
+                Item.Status = Status.Canceled;
+                Item.ApprovalStatus = ApprovalStatus.Canceled;
                 Item.PurchaseRequisitionFormDetail.FormCancellationDetail.CancelDateUI = DateTime.Now;
                 Item.LastActionBy = GlobalDataSource!.User.Email;
                 Item.UpdatedAtUI = DateTime.Now;
@@ -1107,8 +1108,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (confirmationResult == ConfirmResult.Yes)
             {
-                Item.Status = Status.Completed;
-                Item.CurrentStep = PurchaseRequisitionFormStep.ItemReceived;
+                Item.Status = Status.Closed;
+                Item.CurrentStep = PurchaseRequisitionFormStep.Completed;
                 Item.PurchaseRequisitionFormDetail.FocalPersonWorkProcess.Signature = Item.PurchaseRequisitionFormDetail.FocalPersonWorkProcess.PersonInCharge.Name;
                 Item.PurchaseRequisitionFormDetail.FocalPersonWorkProcess.DateUI = DateTime.Now;
 
@@ -1138,9 +1139,9 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (confirmationResult == ConfirmResult.Yes)
             {
-                Item!.ApprovalStatus = ApprovalStatus.EndorsementApproved;
-                Item.Status = Status.Applied;
-                Item.CurrentStep = PurchaseRequisitionFormStep.Endorsed;
+                Item!.ApprovalStatus = ApprovalStatus.OIMApproved;
+                Item.Status = Status.Pending;
+                Item.CurrentStep = PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval;
                 Item.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge = new PersonInCharge
                 {
                     Email = GlobalDataSource!.User.Email,
@@ -1216,8 +1217,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (confirmationResult == ConfirmResult.Yes)
             {
-                Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementApproved;
-                Item.ApprovalStatus = ApprovalStatus.EndorsementRejected;
+                Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementSubmitForApproval;
+                Item.ApprovalStatus = ApprovalStatus.OIMRejected;
                 Item.Status = Status.Rejected;
                 Item.PurchaseRequisitionFormDetail.Endorsement.DateUI = DateTime.Now;
                 Item.PurchaseRequisitionFormDetail.Endorsement.PersonInCharge.Name = string.Empty;
@@ -1298,8 +1299,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 };
 
                 Item.ApprovalStatus = ApprovalStatus.OperationEngineerApproved;
-                Item.Status = Status.Applied;
-                Item.CurrentStep = PurchaseRequisitionFormStep.EvaluationApproved;
+                Item.Status = Status.Pending;
+                Item.CurrentStep = PurchaseRequisitionFormStep.OperationManagerPendingForApproval;
                 Item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.Signature =
                 Item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge.Name;
                 Item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.DateUI = DateTime.Now;
@@ -1370,7 +1371,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (confirmationResult == ConfirmResult.Yes)
             {
-                Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementApproved;
+                Item.CurrentStep = PurchaseRequisitionFormStep.EndorsementSubmitForApproval;
                 Item.ApprovalStatus = ApprovalStatus.OperationEngineerRejected;
                 Item.Status = Status.Rejected;
                 Item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.DateUI = DateTime.Now;
@@ -1507,8 +1508,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
             if (confirmationResult == ConfirmResult.Yes)
             {
-                Item.CurrentStep = PurchaseRequisitionFormStep.Endorsed;
-                Item.ApprovalStatus = ApprovalStatus.OperationRejected;
+                Item.CurrentStep = PurchaseRequisitionFormStep.OperationEngineerEvaluationPendingForApproval;
+                Item.ApprovalStatus = ApprovalStatus.OperationManagerRejected;
                 Item.Status = Status.Rejected;
                 Item.PurchaseRequisitionFormDetail.OperationManagerApproval.DateUI = DateTime.Now;
                 Item.PurchaseRequisitionFormDetail.OperationManagerApproval.PersonInCharge.Name = string.Empty;
@@ -1588,10 +1589,10 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 return;
             }
 
-            Item.CurrentStep = PurchaseRequisitionFormStep.FocalPersonWorkProcess;
+            Item.CurrentStep = PurchaseRequisitionFormStep.FocalPersonAssigned;
             Item.ApprovalStatus = ApprovalStatus.OperationManagerApproved;
             Item.Status = Status.Approved;
-            Item.MaximoPurchaseOrderStatus = MaximoStatus.None;
+            Item.MaximoPurchaseOrderStatus = MaximoStatus.PendingForDelivery;
             Item.PurchaseRequisitionFormDetail.OperationManagerApproval.PersonInCharge = new PersonInCharge
             {
                 Email = GlobalDataSource!.User.Email,

@@ -9,4 +9,6 @@ public enum Status
     Rejected,
     Closed,
     Draft,
+    Deleted,
+    InProgress,
 }

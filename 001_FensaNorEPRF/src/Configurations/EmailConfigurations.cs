@@ -1,0 +1,7 @@
+namespace FensaNor.EPRF.Configurations
+{
+    public class EmailConfigurations
+    {
+        public string EmailRedirectionLink { get; set; }
+    }
+}
