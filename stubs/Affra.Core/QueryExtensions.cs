@@ -1,9 +1,8 @@
 /*
  * Stand-in for the maker's library Affra.Core (not served by any registry): running an OData LINQ
- * query, with its total count when asked, and appending a Radzen grid's filters, sorts and paging.
+ * query, with its total count when asked.
  */
 using Microsoft.OData.Client;
-using Radzen;
 
 namespace Affra.Core.Domain.Extensions
 {
@@ -34,27 +33,6 @@ namespace Affra.Core.Domain.Extensions
         public static async Task<T?> FirstOrDefaultAsync<T>(this IQueryable<T> query, CancellationToken cancellationToken = default)
         {
             return (await query.Take(1).ToCollectionAsync(cancellationToken: cancellationToken)).FirstOrDefault();
-        }
-
-        public static IQueryable<T> AppendQuery<T>(this IQueryable<T> query, IEnumerable<FilterDescriptor>? filters, int? skip, int? top, IEnumerable<SortDescriptor>? sorts)
-        {
-            if (filters?.Any() == true)
-            {
-                query = query.Where(filters, LogicalFilterOperator.And, FilterCaseSensitivity.CaseInsensitive);
-            }
-            if (sorts?.Any() == true)
-            {
-                query = query.OrderBy(string.Join(",", sorts.Select(s => s.Property + (s.SortOrder == SortOrder.Descending ? " desc" : " asc"))));
-            }
-            if (skip != null)
-            {
-                query = query.Skip(skip.Value);
-            }
-            if (top != null)
-            {
-                query = query.Take(top.Value);
-            }
-            return query;
         }
     }
 }
