@@ -20,6 +20,7 @@ using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Microsoft.Extensions.Options;
 using Microsoft.OData.Extensions.Client;
 using Radzen;
+using SignIn;
 using Permission = UserODataService.Brinotro.Service.User.Domain.Roles.Permission;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
@@ -71,7 +72,25 @@ namespace FensaNor.EPRF
             services.AddScoped<IReportUnitOfWork>(sp => new ReportUnitOfWork(sp.GetRequiredService<IODataClientFactory>().CreateClient<ReportODataService.Default.Container>(ServiceUri("ReportODataService"), "Report")));
             services.AddScoped(typeof(IUnitGenericService<,>), typeof(UnitGenericService<,>));
 
+            if (configuration["Authentication:Mode"] == "StandIn")
+            {
+                services.AddStandInAuthentication();
+            }
+            else
+            {
+                services.AddMsalAuthentication(options =>
+                {
+                    configuration.Bind("AzureAd", options.ProviderOptions.Authentication);
+                    foreach (var scope in configuration.GetSection($"{nameof(AzureAdConfigurations)}:{nameof(AzureAdConfigurations.Scopes)}").Get<string[]>() ?? [])
+                    {
+                        options.ProviderOptions.DefaultAccessTokenScopes.Add(scope);
+                    }
+                });
+            }
+
             services.AddSingleton<IGlobalDataSource, GlobalDataSource>();
+            services.AddScoped<UserService>();
+            services.AddScoped<IUserService>(sp => sp.GetRequiredService<UserService>());
             services.AddScoped<AffraNotificationService>();
             services.AddScoped<INotificationService, NotificationService>();
             services.AddScoped<IWorkspaceService, WorkspaceService>();
