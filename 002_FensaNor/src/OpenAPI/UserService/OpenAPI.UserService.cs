@@ -16,6 +16,8 @@ namespace OpenAPI.UserService
     using System = global::System;
     using Newtonsoft = global::Newtonsoft;
     using System.Linq;
+    using UserODataService.Brinotro.Service.User.Domain.Roles;
+    using UserODataService.Brinotro.Service.User.Domain.Users;
 
 
     [System.CodeDom.Compiler.GeneratedCode("NSwag", "13.18.0.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v13.0.1.0))")]
@@ -37,6 +39,10 @@ namespace OpenAPI.UserService
         /// <returns>A successful response</returns>
         /// <exception cref="ApiException">A server side error occurred.</exception>
         System.Threading.Tasks.Task<Person> Person_GetPersonAsync(string email = null, System.Threading.CancellationToken cancellationToken = default);
+
+        /// <returns>A successful response</returns>
+        /// <exception cref="ApiException">A server side error occurred.</exception>
+        System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Person>> Person_GetPersonListAsync(string identities = null, System.Threading.CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Get entities from Role

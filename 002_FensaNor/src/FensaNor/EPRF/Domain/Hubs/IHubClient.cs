@@ -1,3 +1,5 @@
+using Brinotro.Core.Infrastructure.Hubs;
+
 namespace FensaNor.EPRF.Domain.Hubs;
 
 public interface IHubClient<T> where T: HubClientConfigurationsBase

@@ -3,6 +3,7 @@ namespace FensaNor.EPRF.Domain.NotificationAPI
     #pragma warning disable 1591
 
     using System = global::System;
+    using NotificationODataService.Brinotro.Service.Notification.Domain.PersonalMessages;
 
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("NSwag", "13.18.0.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v13.0.1.0))")]
     public interface INotificationAPIClient

@@ -7,8 +7,6 @@ namespace FensaNor.EPRF.Domain.ReportAPI
     using System.Diagnostics.CodeAnalysis;
     using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
-    using Brinotro.Core.Domain.Entities;
-    using Brinotro.Core.Domain.Entities.Common;
     using Newtonsoft.Json;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.18.0.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v13.0.1.0))")]
     public class DailyGlycolTrain : BaseEntityType

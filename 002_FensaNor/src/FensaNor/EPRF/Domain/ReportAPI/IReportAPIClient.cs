@@ -1,6 +1,7 @@
 namespace FensaNor.EPRF.Domain.ReportAPI {
     using System = global::System;
     using Newtonsoft = global::Newtonsoft;
+    using ReportODataService.Brinotro.Service.Report.Domain.Reports;
 
 
     [System.CodeDom.Compiler.GeneratedCode("NSwag", "13.18.0.0 (NJsonSchema v10.8.0.0 (Newtonsoft.Json v13.0.1.0))")]

@@ -1,0 +1,57 @@
+namespace EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics
+{
+    #pragma warning disable 1591
+
+    public class YearlyDepartmentPurchaseRequisitionFormSingle : global::Microsoft.OData.Client.DataServiceQuerySingle<YearlyDepartmentPurchaseRequisitionForm>
+    {
+        public YearlyDepartmentPurchaseRequisitionFormSingle(global::Microsoft.OData.Client.DataServiceContext context, string path)
+            : base(context, path) {}
+
+        public YearlyDepartmentPurchaseRequisitionFormSingle(global::Microsoft.OData.Client.DataServiceContext context, string path, bool isComposable)
+            : base(context, path, isComposable) {}
+
+        public YearlyDepartmentPurchaseRequisitionFormSingle(global::Microsoft.OData.Client.DataServiceQuerySingle<YearlyDepartmentPurchaseRequisitionForm> query)
+            : base(query) {}
+    }
+
+    /// <summary>
+    /// There are no comments for YearlyDepartmentPurchaseRequisitionForm in the schema.
+    /// </summary>
+    /// <KeyProperties>
+    /// Id
+    /// </KeyProperties>
+    [global::Microsoft.OData.Client.Key("Id")]
+    [global::Microsoft.OData.Client.EntitySet("YearlyDepartmentPurchaseRequisitionForm")]
+    public partial class YearlyDepartmentPurchaseRequisitionForm : global::Microsoft.OData.Client.BaseEntityType
+    {
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public long Id { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public string DepartmentCode { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public int Year { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::System.Collections.ObjectModel.Collection<global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.MonthlyPurchaseRequisitionForm> MonthlyPurchaseRequisitionForms { get; set; } = new global::System.Collections.ObjectModel.Collection<global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.MonthlyPurchaseRequisitionForm>();
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::System.Collections.ObjectModel.Collection<global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.DailyPurchaseRequisitionForm> DailyPurchaseRequisitionForms { get; set; } = new global::System.Collections.ObjectModel.Collection<global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.DailyPurchaseRequisitionForm>();
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public long xmin { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::Microsoft.OData.Edm.Date Date { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.AnalyticDetail CreatedDetail { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.AnalyticDetail RequiredDetail { get; set; }
+
+        [global::System.CodeDom.Compiler.GeneratedCode("Microsoft.OData.Client.Design.T4", "2.7.0")]
+        public global::EPRFODataService.Brinotro.Service.EPRF.Domain.Analytics.AnalyticDetail TargetDeliveryDetail { get; set; }
+    }
+}
