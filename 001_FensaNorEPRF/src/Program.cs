@@ -92,7 +92,7 @@ namespace FensaNor.EPRF
             services.AddScoped<UserService>();
             services.AddScoped<IUserService>(sp => sp.GetRequiredService<UserService>());
             services.AddScoped<AffraNotificationService>();
-            services.AddScoped<INotificationService, NotificationService>();
+            services.AddScoped<FensaNor.EPRF.Domain.Notifications.INotificationService, FensaNor.EPRF.Infrastructure.NotificationService>();
             services.AddScoped<IWorkspaceService, WorkspaceService>();
             services.AddHttpClient<IReportService, ReportService>(client => client.BaseAddress = ServiceUri("ReportAPI"))
                 .AddHttpMessageHandler<AuthorizationMessageHandler>();

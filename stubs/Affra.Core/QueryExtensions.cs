@@ -2,18 +2,18 @@
  * Stand-in for the maker's library Affra.Core (not served by any registry): running an OData LINQ
  * query, with its total count when asked.
  */
+using System.Collections.ObjectModel;
 using Microsoft.OData.Client;
 
 namespace Affra.Core.Domain.Extensions
 {
-    /// <summary>The rows of one query; Count is the total the service reported ($count), else the rows' number.</summary>
-    public class QueryCollection<T>(IReadOnlyList<T> items, long? totalCount) : IEnumerable<T>
+    /// <summary>
+    /// The rows of one query. Its own Count is the total the service reported ($count), else the
+    /// rows' number; as a collection it holds the rows only.
+    /// </summary>
+    public class QueryCollection<T>(IList<T> items, long? totalCount) : ReadOnlyCollection<T>(items)
     {
-        public int Count { get; } = (int)(totalCount ?? items.Count);
-
-        public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        public new int Count { get; } = (int)(totalCount ?? items.Count);
     }
 
     public static class QueryableExtensions

@@ -26,6 +26,7 @@ using System.ComponentModel;
 using System.Net.Http;
 using FensaNor.EPRF.Domain.DataSources;
 using Microsoft.Extensions.Options;
+using FensaNor.EPRF.Configurations;
 using FensaNor.EPRF.Domain.Workspaces;
 using Microsoft.AspNetCore.Components.Authorization;
 using Radzen.Blazor;
