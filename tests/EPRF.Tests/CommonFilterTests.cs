@@ -25,6 +25,9 @@ public class CommonFilterTests : BunitContext
         filter.Search = "valve";
         filter.Status = null;
         filter.ApprovalStatus = nameof(ApprovalStatus.OIMApproved);
+        filter.StartDate = new DateTime(2026, 3, 1, 0, 0, 0, DateTimeKind.Utc);
+        filter.EndDate = new DateTime(2026, 4, 1, 0, 0, 0, DateTimeKind.Utc);
+        filter.MaximoStatus = MaximoStatus.OnGoing;
         filter.AppendQuery(navigationManager);
 
         var reread = new CommonFilter(navigationManager);
@@ -33,5 +36,8 @@ public class CommonFilterTests : BunitContext
         Assert.Null(reread.Status);
         Assert.Equal(nameof(ApprovalStatus.OIMApproved), reread.ApprovalStatus);
         Assert.True(reread.IsExceededRequiredDate);
+        Assert.Equal(filter.StartDate, reread.StartDate!.Value.ToUniversalTime());
+        Assert.Equal(filter.EndDate, reread.EndDate!.Value.ToUniversalTime());
+        Assert.Equal(MaximoStatus.OnGoing, reread.MaximoStatus);
     }
 }

@@ -29,6 +29,13 @@ namespace FensaNor.EPRF.Models
             Status = navigationManager.GetQueryString<string>(nameof(Status));
             ApprovalStatus = navigationManager.GetQueryString<string>(nameof(ApprovalStatus));
             Mode = navigationManager.GetQueryString<string>(nameof(Mode));
+            StartDate = navigationManager.GetQueryString<DateTime?>(nameof(StartDate));
+            EndDate = navigationManager.GetQueryString<DateTime?>(nameof(EndDate));
+
+            if (Enum.TryParse<MaximoStatus>(navigationManager.GetQueryString<string>(nameof(MaximoStatus)), out var maximoStatus))
+            {
+                MaximoStatus = maximoStatus;
+            }
 
             if (bool.TryParse(navigationManager.GetQueryString<string>(nameof(IsExceededRequiredDate)), out var isExceededRequiredDate))
             {
@@ -63,6 +70,17 @@ namespace FensaNor.EPRF.Models
             if (IsExceededRequiredDate != null) 
             { 
                 queryParams.Add(nameof(IsExceededRequiredDate), IsExceededRequiredDate.ToString()); 
+            }
+
+            if (StartDate != null && EndDate != null)
+            {
+                queryParams.Add(nameof(StartDate), StartDate.Value.ToString("o"));
+                queryParams.Add(nameof(EndDate), EndDate.Value.ToString("o"));
+            }
+
+            if (MaximoStatus != null)
+            {
+                queryParams.Add(nameof(MaximoStatus), MaximoStatus.ToString());
             }
 
             UriBuilder builder = new(navigationManager.Uri);

@@ -1077,6 +1077,12 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         authorizedBuilder.AddAttribute(9, "Icon", "description");
                         authorizedBuilder.AddAttribute(10, "Visible", hasRowData);
                         authorizedBuilder.CloseComponent();
+                        authorizedBuilder.OpenComponent<RadzenMenuItem>(20);
+                        authorizedBuilder.AddAttribute(21, "Text", "Duplicate ...");
+                        authorizedBuilder.AddAttribute(22, "Value", (object)3);
+                        authorizedBuilder.AddAttribute(23, "Icon", "content_copy");
+                        authorizedBuilder.AddAttribute(24, "Visible", hasRowData);
+                        authorizedBuilder.CloseComponent();
                         if (isDraft)
                         {
                             authorizedBuilder.OpenComponent<RadzenMenuItem>(11);
@@ -1108,6 +1114,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
                 case 2:
                     return DeleteAsync(args.Data);
+
+                case 3:
+                    return DuplicateAsync(args.Data);
 
                 case 4:
                     return grid.Reload();

@@ -1023,7 +1023,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 	/// <param name="args">The purchase requisition form to be submitted.</param>
 	/// <param name="closeDialog">The option to close the dialog service or not.</param>
 	/// <returns>A task that represents the asynchronous operation.</returns>
-	protected Task SubmitAsync(PurchaseRequisitionForm args, bool closeDialog = true)
+	protected async Task SubmitAsync(PurchaseRequisitionForm args, bool closeDialog = true)
     {
         if (closeDialog)
         {
@@ -1033,11 +1033,11 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
             }
             else
             {
+                using var scope = ServiceProvider!.CreateScope();
+                await (args.Id > 0 ? GetGenericEPRFService(scope).UpdateAsync(args, args.Id) : GetGenericEPRFService(scope).InsertAsync(args));
                 NavigationManager!.NavigateTo("/purchaserequisitionform");
             }
         }
-
-        return Task.CompletedTask;
     }
 
     /// <summary>
