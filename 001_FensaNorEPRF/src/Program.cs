@@ -4,6 +4,9 @@ using AntDesign;
 using FensaNor.EPRF;
 using FensaNor.EPRF.Configurations;
 using FensaNor.EPRF.Domain.DataSources;
+using FensaNor.EPRF.Domain.NotificationAPI;
+using FensaNor.EPRF.Domain.ReportAPI;
+using FensaNor.EPRF.Domain.WorkspaceAPI;
 using FensaNor.EPRF.Domain.Notifications;
 using FensaNor.EPRF.Domain.PurchaseRequisitionForms;
 using FensaNor.EPRF.Domain.Reports;
@@ -19,6 +22,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Microsoft.Extensions.Options;
 using Microsoft.OData.Extensions.Client;
+using OpenAPI.UserService;
 using Radzen;
 using SignIn;
 using Permission = UserODataService.Brinotro.Service.User.Domain.Roles.Permission;
@@ -95,6 +99,14 @@ namespace FensaNor.EPRF
             services.AddScoped<FensaNor.EPRF.Domain.Notifications.INotificationService, FensaNor.EPRF.Infrastructure.NotificationService>();
             services.AddScoped<IWorkspaceService, WorkspaceService>();
             services.AddHttpClient<IReportService, ReportService>(client => client.BaseAddress = ServiceUri("ReportAPI"))
+                .AddHttpMessageHandler<AuthorizationMessageHandler>();
+            services.AddHttpClient<IUserServiceClient, UserServiceClient>(client => client.BaseAddress = ServiceUri("UserServiceAPI"))
+                .AddHttpMessageHandler<AuthorizationMessageHandler>();
+            services.AddHttpClient<INotificationAPIClient, NotificationAPIClient>(client => client.BaseAddress = ServiceUri("NotificationAPI"))
+                .AddHttpMessageHandler<AuthorizationMessageHandler>();
+            services.AddHttpClient<IReportAPIClient, ReportAPIClient>(client => client.BaseAddress = ServiceUri("ReportAPI"))
+                .AddHttpMessageHandler<AuthorizationMessageHandler>();
+            services.AddHttpClient<IWorkspaceAPIClient, WorkspaceAPIClient>(client => client.BaseAddress = ServiceUri("WorkspaceAPI"))
                 .AddHttpMessageHandler<AuthorizationMessageHandler>();
 
             services.AddScoped<IAuthorizationHandler, UserRoleAuthorizeHandler>();

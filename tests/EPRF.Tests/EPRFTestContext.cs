@@ -4,7 +4,10 @@ using FensaNor.EPRF;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.Configuration;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.Http;
 
 namespace EPRF.Tests;
@@ -45,6 +48,8 @@ public abstract class EPRFTestContext : BunitContext
         var configuration = new ConfigurationBuilder()
             .AddJsonFile(Path.Combine(ServicesFactory.RepositoryRoot, "001_FensaNorEPRF", "src", "wwwroot", "appsettings.json"))
             .Build();
+        Services.RemoveAll<IAuthorizationService>();
+        Services.RemoveAll<AuthenticationStateProvider>();
         EPRFServices.Add(Services, configuration, "http://localhost/");
         Services.ConfigureAll<HttpClientFactoryOptions>(options => options.HttpMessageHandlerBuilderActions.Add(handlerBuilder => handlerBuilder.PrimaryHandler = Server.Server.CreateHandler()));
         JSInterop.Mode = JSRuntimeMode.Loose;
