@@ -37,14 +37,19 @@ public class ServicesFactory : WebApplicationFactory<Seed>
 
 /// <summary>
 /// A bUnit context holding the app's own registrations (its appsettings.json), every HttpClient
-/// sent to the in-process services stand-in, and the sign-in stand-in signed in as SignedInEmail.
+/// sent to the in-process services stand-in, and the sign-in stand-in signed in as the given user.
 /// </summary>
 public abstract class EPRFTestContext : BunitContext
 {
-    protected ServicesFactory Server { get; } = new();
+    private readonly bool ownsServer;
 
-    protected EPRFTestContext(string signedInEmail = "originator@eprf.local")
+    /// <summary>The services stand-in; several contexts (users) may share one.</summary>
+    protected ServicesFactory Server { get; }
+
+    protected EPRFTestContext(string signedInEmail = "originator@eprf.local", ServicesFactory? server = null)
     {
+        ownsServer = server is null;
+        Server = server ?? new ServicesFactory();
         var configuration = new ConfigurationBuilder()
             .AddJsonFile(Path.Combine(ServicesFactory.RepositoryRoot, "001_FensaNorEPRF", "src", "wwwroot", "appsettings.json"))
             .Build();
@@ -58,7 +63,7 @@ public abstract class EPRFTestContext : BunitContext
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing)
+        if (disposing && ownsServer)
         {
             Server.Dispose();
         }

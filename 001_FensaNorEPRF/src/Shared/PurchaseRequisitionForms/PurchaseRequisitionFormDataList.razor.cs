@@ -186,9 +186,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         /// </returns>
         protected override async Task OnInitializedAsync()
         {
+            EPRFFilter = new CommonFilter(navigationManager);
             bool hasPermision = await UserService.CheckHasPermissionAsync(null, new Permission { Name = "PurchaseRequisitionForm", HasReadPermissoin = true, HasWritePermission = true});
             isUserHavePermission = hasPermision;
-            EPRFFilter = new CommonFilter(navigationManager);
             initLoading = false;
         }
 
