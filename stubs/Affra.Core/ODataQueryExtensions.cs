@@ -2,6 +2,7 @@
  * Stand-in for the maker's library Affra.Core (not served by any registry): appending a Radzen
  * grid's filters, sorts and paging to an OData LINQ query.
  */
+using System.Linq.Expressions;
 using Radzen;
 
 namespace Affra.Core.Infrastructure.OData.Extensions
@@ -13,6 +14,7 @@ namespace Affra.Core.Infrastructure.OData.Extensions
             if (filters?.Any() == true)
             {
                 query = query.Where(filters, LogicalFilterOperator.And, FilterCaseSensitivity.CaseInsensitive);
+                query = query.Provider.CreateQuery<T>(new CoalesceRemover().Visit(query.Expression));
             }
             if (sorts?.Any() == true)
             {
@@ -27,6 +29,21 @@ namespace Affra.Core.Infrastructure.OData.Extensions
                 query = query.Take(top.Value);
             }
             return query;
+        }
+
+        /// <summary>
+        /// Radzen guards each member it filters on with "?? default", which the OData client cannot translate; the
+        /// service propagates nulls itself, so the member stands alone.
+        /// </summary>
+        private sealed class CoalesceRemover : ExpressionVisitor
+        {
+            protected override Expression VisitBinary(BinaryExpression node) =>
+                node.NodeType == ExpressionType.Coalesce
+                    ? Visit(node.Left.Type == node.Type ? node.Left : Expression.Convert(node.Left, node.Type))
+                    : base.VisitBinary(node);
+
+            /// <summary>The OData client's own nodes (the entity set) stay as they are.</summary>
+            protected override Expression VisitExtension(Expression node) => node;
         }
     }
 }

@@ -1067,33 +1067,32 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 builder.AddAttribute(1, "Click", EventCallback.Factory.Create<MenuItemEventArgs>(this, e => OnMenuItemClickAsync(args as DataGridCellMouseEventArgs<PurchaseRequisitionForm>, e)));
                 builder.AddAttribute(2, "ChildContent", (RenderFragment)(menuBuilder =>
                 {
-                    menuBuilder.OpenComponent<AuthorizeView>(3);
-                    menuBuilder.AddAttribute(4, "Policy", "PurchaseRequisitionForm.ReadWrite");
-                    menuBuilder.AddAttribute(5, "ChildContent", (RenderFragment<AuthenticationState>)(authenticationState => authorizedBuilder =>
+                    // The ReadWrite permission checked on load: an AuthorizeView here re-authorizes each time the menu
+                    // re-renders as its items register, without end.
+                    if (isUserHavePermission)
                     {
-                        authorizedBuilder.OpenComponent<RadzenMenuItem>(6);
-                        authorizedBuilder.AddAttribute(7, "Text", "Edit ...");
-                        authorizedBuilder.AddAttribute(8, "Value", (object)1);
-                        authorizedBuilder.AddAttribute(9, "Icon", "description");
-                        authorizedBuilder.AddAttribute(10, "Visible", hasRowData);
-                        authorizedBuilder.CloseComponent();
-                        authorizedBuilder.OpenComponent<RadzenMenuItem>(20);
-                        authorizedBuilder.AddAttribute(21, "Text", "Duplicate ...");
-                        authorizedBuilder.AddAttribute(22, "Value", (object)3);
-                        authorizedBuilder.AddAttribute(23, "Icon", "content_copy");
-                        authorizedBuilder.AddAttribute(24, "Visible", hasRowData);
-                        authorizedBuilder.CloseComponent();
+                        menuBuilder.OpenComponent<RadzenMenuItem>(6);
+                        menuBuilder.AddAttribute(7, "Text", "Edit ...");
+                        menuBuilder.AddAttribute(8, "Value", (object)1);
+                        menuBuilder.AddAttribute(9, "Icon", "description");
+                        menuBuilder.AddAttribute(10, "Visible", hasRowData);
+                        menuBuilder.CloseComponent();
+                        menuBuilder.OpenComponent<RadzenMenuItem>(20);
+                        menuBuilder.AddAttribute(21, "Text", "Duplicate ...");
+                        menuBuilder.AddAttribute(22, "Value", (object)3);
+                        menuBuilder.AddAttribute(23, "Icon", "content_copy");
+                        menuBuilder.AddAttribute(24, "Visible", hasRowData);
+                        menuBuilder.CloseComponent();
                         if (isDraft)
                         {
-                            authorizedBuilder.OpenComponent<RadzenMenuItem>(11);
-                            authorizedBuilder.AddAttribute(12, "Text", "Delete ...");
-                            authorizedBuilder.AddAttribute(13, "Value", (object)2);
-                            authorizedBuilder.AddAttribute(14, "Icon", "delete");
-                            authorizedBuilder.AddAttribute(15, "Visible", hasRowData);
-                            authorizedBuilder.CloseComponent();
+                            menuBuilder.OpenComponent<RadzenMenuItem>(11);
+                            menuBuilder.AddAttribute(12, "Text", "Delete ...");
+                            menuBuilder.AddAttribute(13, "Value", (object)2);
+                            menuBuilder.AddAttribute(14, "Icon", "delete");
+                            menuBuilder.AddAttribute(15, "Visible", hasRowData);
+                            menuBuilder.CloseComponent();
                         }
-                    }));
-                    menuBuilder.CloseComponent();
+                    }
                     menuBuilder.OpenComponent<RadzenMenuItem>(16);
                     menuBuilder.AddAttribute(17, "Text", "Refresh");
                     menuBuilder.AddAttribute(18, "Value", (object)4);
@@ -1106,6 +1105,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
         private Task OnMenuItemClickAsync(DataGridCellMouseEventArgs<PurchaseRequisitionForm> args, MenuItemEventArgs e)
         {
+            ContextMenuService.Close();
             var option = (int)e.Value;
             switch (option)
             {
