@@ -58,10 +58,11 @@ public static class EprfAnalytics
         _ => new DateOnly(at.Year, 1, 1),
     };
 
-    private static AnalyticDetail? Detail(IEnumerable<PurchaseRequisitionForm> source)
+    /// <summary>A bucket without forms is an empty detail (Count 0), not null: the dashboard reads any row's RequiredDetail.</summary>
+    private static AnalyticDetail Detail(IEnumerable<PurchaseRequisitionForm> source)
     {
         var forms = source.ToList();
-        return forms.Count == 0 ? null : new AnalyticDetail
+        return new AnalyticDetail
         {
             Count = forms.Count,
             ExceedRequiredDateCount = forms.Count(f => f.IsExceedRequiredDate),

@@ -342,7 +342,7 @@ public class Dashboard : ComponentBase
 
         try
         {
-            var year = endTime!.Value.Year;
+            var year = startTime!.Value.ToLocalTime().Year;
             var startMonth = startTime!.Value.ToLocalTime().Month;
             var endMonth = endTime!.Value.ToLocalTime().Month;
 

@@ -36,7 +36,7 @@ public class AnalyticDetailApprovalStatus
 }
 
 /// <summary>The three buckets of one period (Date is the day, or the first day of the month or year): the forms
-/// created, required and due for delivery in it; a bucket without forms is null.</summary>
+/// created, required and due for delivery in it; a bucket without forms is empty (Count 0).</summary>
 public interface IAnalyticRow
 {
     DateOnly Date { get; set; }
