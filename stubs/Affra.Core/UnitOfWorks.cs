@@ -48,6 +48,7 @@ namespace Brinotro.Core.Domain.UnitOfWorks
                 context.AttachTo(entitySetName, model);
             }
             context.UpdateObject(model);
+            context.AddAndUpdateResponsePreference = DataServiceResponsePreference.IncludeContent;
             try
             {
                 await context.SaveChangesAsync(SaveChangesOptions.ReplaceOnUpdate, cancellationToken);

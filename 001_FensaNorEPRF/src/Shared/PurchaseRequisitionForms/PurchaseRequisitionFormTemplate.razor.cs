@@ -634,6 +634,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
             }
             else
             {
+                isClosed = true;
                 NavigationManager!.NavigateTo("/purchaserequisitionform");
             }
         }
@@ -900,7 +901,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 Users = new Collection<string>(oimApprovers.Select(x => x.Email).ToList()),
             });
 
-            oimApprovers.Select(x => new SendEmailRequest
+            oimApprovers.DistinctBy(x => x.Email).Select(x => new SendEmailRequest
             {
                 Sender = "test@gmail.com",
                 Receipient = x.Email,
@@ -1035,6 +1036,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
             {
                 using var scope = ServiceProvider!.CreateScope();
                 await (args.Id > 0 ? GetGenericEPRFService(scope).UpdateAsync(args, args.Id) : GetGenericEPRFService(scope).InsertAsync(args));
+                isClosed = true;
                 NavigationManager!.NavigateTo("/purchaserequisitionform");
             }
         }
@@ -1628,7 +1630,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
             // Prepare Message to Form Item Person In Charge
             var itemPICs = Item.PurchaseRequisitionFormDetail.Items.Select(x => x.PersonInCharge).DistinctBy(x => x.Email).ToList();
 
-            notificationService.InsertAsync(new Message
+            await notificationService.InsertAsync(new Message
             {
                 Subject = Item.RecordNumber,
                 Content = "You have a new purchase requisition form to process!",
