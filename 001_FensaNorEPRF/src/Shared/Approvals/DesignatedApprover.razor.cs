@@ -285,6 +285,9 @@ public class DesignatedApprover : ComponentBase
         designatedOperationEngineer = designatedApproverConfiguration.OperationEngineers.FirstOrDefault() ?? string.Empty;
         designatedOperationManager = designatedApproverConfiguration.OperationManagers.FirstOrDefault() ?? string.Empty;
 
+        // The drop-downs may have loaded their users before the configuration was read: load them again with the designated people.
+        await Task.WhenAll(LoadOIMUsersAsync(new LoadDataArgs()), LoadOIM2UsersAsync(new LoadDataArgs()), LoadOperationEngineerUsersAsync(new LoadDataArgs()), LoadOperationManagerUsersAsync(new LoadDataArgs()));
+
         await base.OnInitializedAsync();
 
         isLoading = false;
