@@ -71,10 +71,19 @@ namespace Brinotro.Core.Domain.UnitOfWorks
         }
     }
 
-    /// <summary>Hands out one repository per entity type over one context.</summary>
-    public abstract class UnitOfWork(DataServiceContext context) : IUnitOfWork
+    /// <summary>
+    /// Hands out one repository per entity type over one context. A query refreshes the entities
+    /// the context already tracks, so a long-lived unit of work reads what the service holds now.
+    /// </summary>
+    public abstract class UnitOfWork : IUnitOfWork
     {
-        protected DataServiceContext Context { get; } = context;
+        protected UnitOfWork(DataServiceContext context)
+        {
+            context.MergeOption = MergeOption.OverwriteChanges;
+            Context = context;
+        }
+
+        protected DataServiceContext Context { get; }
 
         public IGenericRepository<T> GetGenericRepository<T>() where T : class => new GenericRepository<T>(Context, typeof(T).Name);
     }

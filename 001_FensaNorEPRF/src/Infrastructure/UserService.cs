@@ -24,8 +24,7 @@ namespace FensaNor.EPRF.Infrastructure
                 return false;
             }
 
-            // Projected, so that the role is read afresh each time rather than from the context's tracked copy.
-            var role = await userUnitOfWork.RoleRepository.Get().Where(x => x.Name == userRecord.Role).Select(x => new { x.Permissions }).FirstOrDefaultAsync();
+            var role = await userUnitOfWork.RoleRepository.Get().Where(x => x.Name == userRecord.Role).FirstOrDefaultAsync();
             var granted = role?.Permissions?.FirstOrDefault(x => x.Name == permission.Name);
 
             return granted != null
