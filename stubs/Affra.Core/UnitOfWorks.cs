@@ -48,7 +48,6 @@ namespace Brinotro.Core.Domain.UnitOfWorks
                 context.AttachTo(entitySetName, model);
             }
             context.UpdateObject(model);
-            context.AddAndUpdateResponsePreference = DataServiceResponsePreference.IncludeContent;
             try
             {
                 await context.SaveChangesAsync(SaveChangesOptions.ReplaceOnUpdate, cancellationToken);
@@ -73,13 +72,15 @@ namespace Brinotro.Core.Domain.UnitOfWorks
 
     /// <summary>
     /// Hands out one repository per entity type over one context. A query refreshes the entities
-    /// the context already tracks, so a long-lived unit of work reads what the service holds now.
+    /// the context already tracks, so a long-lived unit of work reads what the service holds now;
+    /// a write reads back what the service stored (the fields it owns).
     /// </summary>
     public abstract class UnitOfWork : IUnitOfWork
     {
         protected UnitOfWork(DataServiceContext context)
         {
             context.MergeOption = MergeOption.OverwriteChanges;
+            context.AddAndUpdateResponsePreference = DataServiceResponsePreference.IncludeContent;
             Context = context;
         }
 
