@@ -155,7 +155,7 @@ public class AdministrationTests
         var cut = context.Render<UserManagement>();
         cut.WaitForAssertion(() => Row(cut, "Gus Guest"), Wait);
 
-        Pick(Row(cut, "Gus Guest").QuerySelectorAll("div.rz-dropdown")[0], "User");
+        cut.WaitForAssertion(() => Pick(Row(cut, "Gus Guest").QuerySelectorAll("div.rz-dropdown")[0], "User"), Wait);
         cut.WaitForAssertion(() => Assert.Equal("User", users.All().Single(u => u.Email == "guest@eprf.local").Role), Wait);
         cut.WaitForAssertion(() => Pick(Row(cut, "Gus Guest").QuerySelectorAll("div.rz-dropdown")[1], "Suspended"), Wait);
 

@@ -58,7 +58,8 @@ public class DashboardTests
             ApprovalStatus = approvalStatus,
             MaximoPurchaseOrderStatus = maximoStatus,
             RequiredDateTime = required,
-            DepartmentCodes = [.. departments],
+            // the service derives the form's departments from its items' persons in charge
+            PurchaseRequisitionFormDetail = new() { Items = [.. departments.Select(department => new Item { PersonInCharge = new() { DepartmentCode = department } })] },
         });
 
     /// <summary>Three forms created on 14 May 2025 (one past its required date) and one on 2 June.</summary>
@@ -147,10 +148,12 @@ public class DashboardTests
 
         cut.Pick("2025-07");
 
-        cut.WaitForAssertion(() => Assert.Contains(context.Services.GetRequiredService<Radzen.NotificationService>().Messages, m => m.Summary == "No data available."),
-            TimeSpan.FromSeconds(10));
-        Assert.All(cut.FindAll(".ant-card-body"), body => Assert.NotNull(body.QuerySelector(".ant-empty")));
-        Assert.Empty(cut.FindAll(".rz-chart"));
+        cut.WaitForAssertion(() =>
+        {
+            Assert.Contains(context.Services.GetRequiredService<Radzen.NotificationService>().Messages, m => m.Summary == "No data available.");
+            Assert.All(cut.FindAll(".ant-card-body"), body => Assert.NotNull(body.QuerySelector(".ant-empty")));
+            Assert.Empty(cut.FindAll(".rz-chart"));
+        }, TimeSpan.FromSeconds(10));
     }
 
     [Theory]

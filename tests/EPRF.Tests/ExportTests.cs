@@ -22,8 +22,8 @@ public class ExportTests
         {
             Title = title,
             Status = Status.Pending,
-            DepartmentCodes = [department],
-            PurchaseRequisitionFormDetail = new() { Items = [.. items.Select(item => new Item { Description = item, Quantity = 1 })] },
+            // the service derives the form's departments from its items' persons in charge
+            PurchaseRequisitionFormDetail = new() { Items = [.. items.Select(item => new Item { Description = item, Quantity = 1, PersonInCharge = new() { DepartmentCode = department } })] },
         });
 
     /// <summary>Opens the export dialog as the list page does (a RadzenDialog host, DialogService.OpenAsync).</summary>
@@ -52,7 +52,7 @@ public class ExportTests
 
         dialog.Pick("2025-05");
         dialog.Find(".rz-dropdown").Click();
-        dialog.FindAll(".rz-multiselect-item").Single(item => item.TextContent.Trim() == "MNT").Click();
+        dialog.WaitForAssertion(() => dialog.FindAll(".rz-multiselect-item").Single(item => item.TextContent.Trim() == "MNT").Click(), TimeSpan.FromSeconds(10));
         Confirm(dialog);
 
         Assert.True((bool)await result.WaitAsync(TimeSpan.FromSeconds(10)));

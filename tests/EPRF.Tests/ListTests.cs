@@ -31,12 +31,14 @@ public class ListTests
         }
 
         /// <summary>Stores a form through the app's own service, with the parts a form made in the template has.</summary>
-        public async Task<PurchaseRequisitionForm> SeedAsync(string title, Status status = Status.Pending, string originator = "originator@eprf.local")
+        public async Task<PurchaseRequisitionForm> SeedAsync(string title, Status status = Status.Pending, string originator = "originator@eprf.local", string? fieldOther = null)
         {
             using var scope = Services.CreateScope();
             return await scope.ServiceProvider.GetRequiredService<IUnitGenericService<PurchaseRequisitionForm, IEPRFUnitOfWork>>().InsertAsync(new PurchaseRequisitionForm
             {
                 Title = title,
+                Field = fieldOther is null ? FieldType.HIP : FieldType.Others,
+                FieldOther = fieldOther,
                 Status = status,
                 CreatedBy = originator,
                 OriginatorEmail = originator,
@@ -149,7 +151,7 @@ public class ListTests
     {
         using var server = new ServicesFactory();
         using var context = new SignedIn(server);
-        var original = await context.SeedAsync("Pump seal");
+        var original = await context.SeedAsync("Pump seal", fieldOther: "Jetty");
         var app = context.RenderAt("purchaserequisitionform?Mode=Grid");
         app.WaitForAssertion(() => app.FindAll("td").First(td => td.TextContent.Contains("Pump seal")).ContextMenu(), Timeout);
 
@@ -160,7 +162,7 @@ public class ListTests
         app.WaitForAssertion(() =>
         {
             var copy = Assert.Single(server.Services.GetRequiredService<EprfStore>().Forms.All(), f => f.Id != original.Id);
-            Assert.Equal("Pump seal", copy.Title);
+            Assert.Equal(("Pump seal", "Others", "Jetty"), (copy.Title, copy.Field.ToString(), copy.FieldOther));
             Assert.NotEqual(original.RecordNumber, copy.RecordNumber);
         }, Timeout);
     }

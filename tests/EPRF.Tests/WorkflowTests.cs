@@ -122,15 +122,16 @@ public class WorkflowTests : IDisposable
         cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll(".ant-tag a").Count), Timeout);
         Act(cut, () => cut.FindAll(".ant-tag a").Single(x => x.TextContent == "drawing.txt").Click());
         cut.WaitForAssertion(() => Assert.Equal("drawing.txt", originator.JSInterop.VerifyInvoke("downloadFileFromStream").Arguments[0]), Timeout);
-        Act(cut, () => cut.FindAll(".ant-tag").Single(x => x.TextContent.Contains("quote.txt")).QuerySelector(".anticon-close")!.Click());
+        Act(cut, () => cut.FindAll(".ant-tag").Single(x => x.TextContent.Contains("drawing.txt")).QuerySelector(".anticon-close")!.Click());
         Click(cut, "Yes");
         cut.WaitForAssertion(() => Assert.Single(cut.FindAll(".ant-tag a")), Timeout);
         Click(cut, "Save As Draft");
 
         var draft = await EventuallyAsync(() => originator.StoredAsync(1), x => Assert.NotNull(x));
+        Assert.Equal("quote.txt", Assert.Single(cut.FindAll(".ant-tag a")).TextContent); // the kept file's tag still shows
         var attachment = Assert.Single(draft.PurchaseRequisitionFormDetail.Attachments);
-        Assert.Equal("drawing.txt", attachment.FileName);
-        Assert.Equal("seal drawing", await server.CreateClient().GetStringAsync($"workspace/api/WorkspaceFile/{attachment.FileId}"));
+        Assert.Equal("quote.txt", attachment.FileName);
+        Assert.Equal("quote", await server.CreateClient().GetStringAsync($"workspace/api/WorkspaceFile/{attachment.FileId}"));
     }
 
     [Fact]
@@ -167,6 +168,7 @@ public class WorkflowTests : IDisposable
         cut.WaitForAssertion(() => Assert.Contains(oe.Warnings(), x => x == "Please specify Person In Charge for all items."), Timeout);
         Act(cut, () => cut.Find(".rz-data-grid thead .rz-chkbox-box").Click());
         Click(cut, "Assign Person In Charge");
+        cut.WaitForElement(".rz-dialog .rz-dropdown", Timeout);
         Act(cut, () => cut.Find(".rz-dialog .rz-dropdown").Click());
         cut.WaitForAssertion(() => cut.FindAll(".rz-dialog li.rz-dropdown-item").Single(x => x.TextContent.Trim() == "Paul Maintenance"), Timeout);
         Act(cut, () => cut.FindAll(".rz-dialog li.rz-dropdown-item").Single(x => x.TextContent.Trim() == "Paul Maintenance").Click());

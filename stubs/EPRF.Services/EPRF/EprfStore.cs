@@ -62,6 +62,7 @@ public class EprfStore
     /// The derived fields. ItemsReceived: the form has items and all are received. LastItemReceivedDateTime: the
     /// latest item receipt. IsExceedRequiredDate: a required date is set and the latest of the form's and its items'
     /// target delivery dates, the items' receipt dates and — while not all items are received — now, is later than it.
+    /// DepartmentCodes: the distinct departments of the items' persons in charge.
     /// </summary>
     private static void Derive(PurchaseRequisitionForm form, DateTimeOffset now)
     {
@@ -72,6 +73,7 @@ public class EprfStore
             .Append(form.TargetDeliveryDateTime)
             .Append(form.ItemsReceived ? null : now);
         form.IsExceedRequiredDate = form.RequiredDateTime is { } required && dates.Any(d => d > required);
+        form.DepartmentCodes = [.. items.Select(i => i.PersonInCharge?.DepartmentCode).OfType<string>().Where(d => d != "").Distinct()];
         form.UpdatedAt = now;
     }
 

@@ -368,6 +368,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 RecordNumber = "",
                 Title = data.Title,
                 Field = data.Field,
+                FieldOther = data.FieldOther,
                 CreatedDateTimeUI = DateTimeOffset.Now.Date,
                 CreatedBy = GlobalDataSource.User.Name,
                 OriginatorEmail = GlobalDataSource.User.Email,
