@@ -92,7 +92,8 @@ namespace FensaNor.EPRF
                 });
             }
 
-            services.AddSingleton<IGlobalDataSource, GlobalDataSource>();
+            services.AddSingleton<GlobalDataSource>();
+            services.AddSingleton<IGlobalDataSource>(sp => sp.GetRequiredService<GlobalDataSource>());
             services.AddScoped<UserService>();
             services.AddScoped<IUserService>(sp => sp.GetRequiredService<UserService>());
             services.AddScoped<AffraNotificationService>();

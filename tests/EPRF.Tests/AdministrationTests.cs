@@ -127,15 +127,15 @@ public class AdministrationTests
     }
 
     [Fact]
-    public async Task A_permission_set_on_the_roles_page_is_what_the_user_service_answers()
+    public async Task A_permission_set_on_the_roles_page_is_what_the_user_service_answers_at_the_next_sign_in()
     {
         using var server = new ServicesFactory();
         using var admin = new SignedIn("admin@eprf.local", server);
-        using var guest = new SignedIn("guest@eprf.local", server);
         var read = new Permission { Name = "PurchaseRequisitionForm", HasReadPermissoin = true };
-        // One service asked before and after, as the app keeps it for the whole session.
-        var userService = guest.Services.GetRequiredService<IUserService>();
-        Assert.False(await userService.CheckHasPermissionAsync(permission: read));
+        using (var guest = new SignedIn("guest@eprf.local", server))
+        {
+            Assert.False(await guest.Services.GetRequiredService<IUserService>().CheckHasPermissionAsync(permission: read));
+        }
 
         var cut = admin.Render(WithDialogs<RoleManagement>());
         var id = server.Services.GetRequiredService<UserStore>().Roles.All().Single(r => r.Name == "Guest").Id;
@@ -143,7 +143,8 @@ public class AdministrationTests
 
         var roles = server.Services.GetRequiredService<UserStore>().Roles;
         cut.WaitForAssertion(() => Assert.True(roles.Find(id)!.Permissions!.Single(p => p.Name == "PurchaseRequisitionForm").HasReadPermissoin), Wait);
-        Assert.True(await userService.CheckHasPermissionAsync(permission: read));
+        using var again = new SignedIn("guest@eprf.local", server);
+        Assert.True(await again.Services.GetRequiredService<IUserService>().CheckHasPermissionAsync(permission: read));
     }
 
     [Fact]

@@ -36,6 +36,14 @@ public sealed class ClockedServices(DateTime now) : ServicesFactory
 
 public static class TestUi
 {
+    /// <summary>Clicks a RangePicker mode (Month, Quarter, Year, Range) and waits until it is the one picked.</summary>
+    public static void Mode(this IRenderedComponent<IComponent> cut, string mode)
+    {
+        IElement Button() => cut.FindAll("button").Single(b => b.TextContent.Trim() == mode);
+        Button().Click();
+        cut.WaitForAssertion(() => Assert.Contains("rz-state-active", Button().ClassName), TimeSpan.FromSeconds(10));
+    }
+
     /// <summary>Types a date into the picker's (first or second) input and presses Enter, as a user does.</summary>
     public static void Pick(this IRenderedComponent<IComponent> cut, string text, int input = 0)
     {
@@ -128,7 +136,7 @@ public class DashboardTests
         using var context = await SignInWithFormsAsync(server);
         IRenderedComponent<IComponent> cut = context.Render<DashboardPage>();
 
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == "Year").Click();
+        cut.Mode("Year");
         cut.Pick("2025");
 
         cut.WaitForAssertion(() =>
@@ -170,7 +178,7 @@ public class DashboardTests
             .Add(x => x.StartDateTimeUTCChanged, value => startUtc = value)
             .Add(x => x.EndDateTimeUTCChanged, value => endUtc = value));
 
-        cut.FindAll("button").Single(b => b.TextContent.Trim() == mode).Click();
+        cut.Mode(mode);
         cut.Pick(pick);
         if (rangeEnd != null) cut.Pick(rangeEnd, 1);
 

@@ -64,6 +64,30 @@ public class ExportTests
     }
 
     [Fact]
+    public async Task A_typed_range_downloads_the_forms_created_in_it()
+    {
+        using var server = new ClockedServices(new DateTime(2025, 5, 14, 10, 0, 0));
+        using var context = new SignedIn(server);
+        await InsertAsync(context, "May MNT", "MNT", "Valve");
+        server.Now = new DateTime(2025, 6, 2, 9, 0, 0);
+        await InsertAsync(context, "June MNT", "MNT", "Filter");
+        server.Now = new DateTime(2025, 6, 9, 9, 0, 0);
+        await InsertAsync(context, "Later MNT", "MNT", "Pump");
+        var (dialog, result) = await OpenAsync(context);
+
+        dialog.Mode("Range");
+        // In the browser a typed range reaches OnChange after the picker's own asynchronous input handling, outside the key's event.
+        var picker = dialog.FindComponent<AntDesign.RangePicker<DateTime?[]>>().Instance;
+        await dialog.InvokeAsync(() => picker.OnChange.InvokeAsync(new() { Dates = [new DateTime(2025, 5, 15), new DateTime(2025, 6, 5)] }));
+        Confirm(dialog);
+
+        Assert.True((bool)await result.WaitAsync(TimeSpan.FromSeconds(10)));
+        var receipt = Assert.Single(await context.Services.GetRequiredService<IReportUnitOfWork>().ReportReceiptRepository.Get().ToCollectionAsync());
+        using var workbook = new XLWorkbook(await context.Services.GetRequiredService<IReportService>().DownloadReportAsync(receipt.ReferenceId));
+        Assert.Equal(["June MNT"], workbook.Worksheet(1).RowsUsed().Skip(1).Select(row => row.Cell(2).GetString()));
+    }
+
+    [Fact]
     public async Task A_failed_report_shows_its_error_and_downloads_nothing()
     {
         using var server = new ClockedServices(new DateTime(2025, 5, 14, 10, 0, 0));

@@ -1,11 +1,12 @@
 using System.Collections.Concurrent;
 using FensaNor.EPRF.Domain.DataSources;
 using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
+using UserODataService.Brinotro.Service.User.Domain.Roles;
 using UserODataService.Brinotro.Service.User.Domain.Users;
 
 namespace FensaNor.EPRF.Infrastructure
 {
-    /// <summary>The state the whole app shares: the signed-in user, its unread count and the errors met.</summary>
+    /// <summary>The state the whole app shares: the signed-in user, its role, its unread count and the errors met.</summary>
     public class GlobalDataSource(IWebAssemblyHostEnvironment hostEnvironment) : IGlobalDataSource
     {
         public ConcurrentBag<Exception> Exceptions { get; } = [];
@@ -15,6 +16,9 @@ namespace FensaNor.EPRF.Infrastructure
         public int UnreadCount { get; set; }
 
         public User User { get; set; }
+
+        /// <summary>The role last read for a permission check; the checks answer from it while the user's role has its name.</summary>
+        public Role Role { get; set; }
 
         public bool IsDevelopment => hostEnvironment.IsDevelopment();
 

@@ -1,6 +1,5 @@
 using System.Security.Claims;
 using Affra.Core.Domain.Extensions;
-using FensaNor.EPRF.Domain.DataSources;
 using FensaNor.EPRF.Domain.Users;
 using Microsoft.AspNetCore.Components.Authorization;
 using OpenAPI.UserService;
@@ -11,9 +10,10 @@ namespace FensaNor.EPRF.Infrastructure
 {
     /// <summary>
     /// The user service's view of the signed-in user: its record (by the principal's email), its
-    /// role's permissions, and the directory entries of other people.
+    /// role's permissions (read once, so that a page's authorization answers at once on every navigation; a change
+    /// to the role takes effect at the next reload), and the directory entries of other people.
     /// </summary>
-    public class UserService(IUserUnitOfWork userUnitOfWork, IUserServiceClient userServiceClient, AuthenticationStateProvider authenticationStateProvider, IGlobalDataSource globalDataSource) : IUserService
+    public class UserService(IUserUnitOfWork userUnitOfWork, IUserServiceClient userServiceClient, AuthenticationStateProvider authenticationStateProvider, GlobalDataSource globalDataSource) : IUserService
     {
         public async Task<bool> CheckHasPermissionAsync(ClaimsPrincipal user = null, Permission permission = null)
         {
@@ -24,7 +24,9 @@ namespace FensaNor.EPRF.Infrastructure
                 return false;
             }
 
-            var role = await userUnitOfWork.RoleRepository.Get().Where(x => x.Name == userRecord.Role).FirstOrDefaultAsync();
+            var role = globalDataSource.Role?.Name == userRecord.Role
+                ? globalDataSource.Role
+                : globalDataSource.Role = await userUnitOfWork.RoleRepository.Get().Where(x => x.Name == userRecord.Role).FirstOrDefaultAsync();
             var granted = role?.Permissions?.FirstOrDefault(x => x.Name == permission.Name);
 
             return granted != null

@@ -150,7 +150,7 @@ public class RangePicker : ComponentBase
         }
         else if (datePickerType == "date")
         {
-            builder.OpenComponent<AntDesign.RangePicker<DateTime?[]>>(60);
+            builder.OpenComponent<AntRangePicker>(60);
             builder.AddComponentParameter(61, "Value", selectedDateTimes);
             builder.AddComponentParameter(62, "Size", "large");
             builder.AddComponentParameter(63, "AllowClear", AllowClear);
@@ -252,12 +252,30 @@ public class RangePicker : ComponentBase
         await InvokeChangesAsync();
     }
 
+    /// <summary>
+    /// AntDesign's range picker with its content under a ConfigProvider, whose cascading value renders the picker's
+    /// dropdown (AntDesign's Overlay) again whenever the picker renders. Since .NET 10 two EventCallbacks of the same
+    /// receiver and method compare equal, so the Overlay's own parameters never change and a month arrow moved only
+    /// the header, not the days below it.
+    /// </summary>
+    private class AntRangePicker : AntDesign.RangePicker<DateTime?[]>
+    {
+        protected override void BuildRenderTree(RenderTreeBuilder builder)
+        {
+            builder.OpenComponent<ConfigProvider>(0);
+            builder.AddComponentParameter(1, nameof(ConfigProvider.ChildContent), (RenderFragment)base.BuildRenderTree);
+            builder.CloseComponent();
+        }
+    }
+
     private async Task InvokeChangesAsync()
     {
         // The three values are reported first and OnChanged last, each awaited in turn, so
-        // OnChanged runs only after all value callbacks have completed.
-        await StartDateTimeUTCChanged.InvokeAsync(StartDateTimeUTC);
-        await EndDateTimeUTCChanged.InvokeAsync(EndDateTimeUTC);
+        // OnChanged runs only after all value callbacks have completed. The bounds are those of this pick, taken
+        // before the parent re-renders and passes its own (not yet updated) values back in.
+        var (start, end) = (StartDateTimeUTC, EndDateTimeUTC);
+        await StartDateTimeUTCChanged.InvokeAsync(start);
+        await EndDateTimeUTCChanged.InvokeAsync(end);
         await SelectedDatePickerTypeChanged.InvokeAsync(datePickerType);
         await OnChanged.InvokeAsync();
     }
