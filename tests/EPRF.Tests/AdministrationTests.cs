@@ -47,7 +47,7 @@ public class AdministrationTests
         cut.Find($"#{id}").Closest("div.rz-chkbox")!.Click();
 
     [Fact]
-    public void Picked_approvers_are_saved_as_the_form_reads_them_and_shown_again()
+    public async Task Picked_approvers_are_saved_as_the_form_reads_them_and_shown_again()
     {
         using var server = new ServicesFactory();
         using var context = new SignedIn("admin@eprf.local", server);
@@ -55,14 +55,17 @@ public class AdministrationTests
         var cut = context.Render<DesignatedApprover>();
         WaitForLoad(cut);
 
-        // One pick at a time, each saved before the next, as a person picks them.
+        // One pick at a time, each saved (and its save finished on the page) before the next, as a person picks them.
+        var messages = context.Services.GetRequiredService<Radzen.NotificationService>().Messages;
         foreach (var (index, name, email) in new[] { (0, "Oscar Ibrahim", "oim1"), (1, "Omar Ismail", "oim2"), (2, "Evelyn Engineer", "oe"), (3, "Martin Manager", "om") })
         {
+            await cut.InvokeAsync(messages.Clear);
             Pick(cut.FindAll("div.rz-dropdown")[index], name);
             cut.WaitForAssertion(() =>
             {
                 var stored = approvers.All().Single();
                 Assert.Contains($"{email}@eprf.local", stored.OffshoreInstallationManagers!.Concat(stored.OperationEngineers!).Concat(stored.OperationManagers!));
+                Assert.Contains(messages, m => m.Summary == "Record updated.");
             }, Wait);
         }
 
