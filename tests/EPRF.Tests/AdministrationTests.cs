@@ -130,7 +130,7 @@ public class AdministrationTests
     }
 
     [Fact]
-    public async Task A_permission_set_on_the_roles_page_is_what_the_user_service_answers_at_the_next_sign_in()
+    public async Task A_permission_set_on_the_roles_page_is_what_the_user_service_answers_after_a_reload()
     {
         using var server = new ServicesFactory();
         using var admin = new SignedIn("admin@eprf.local", server);
@@ -146,7 +146,7 @@ public class AdministrationTests
 
         var roles = server.Services.GetRequiredService<UserStore>().Roles;
         cut.WaitForAssertion(() => Assert.True(roles.Find(id)!.Permissions!.Single(p => p.Name == "PurchaseRequisitionForm").HasReadPermissoin), Wait);
-        using var again = new SignedIn("guest@eprf.local", server);
+        using var again = new SignedIn("guest@eprf.local", server); // the app started anew, as a reload does
         Assert.True(await again.Services.GetRequiredService<IUserService>().CheckHasPermissionAsync(permission: read));
     }
 
