@@ -128,15 +128,17 @@ public class ListTests
     }
 
     [Fact]
-    public async Task A_quarter_pick_stays_picked_filters_the_list_and_is_carried_in_the_address()
+    public async Task A_quarter_pick_stays_picked_filters_the_list_up_to_the_next_quarter_and_is_carried_in_the_address()
     {
         using var server = new ClockedServices(new DateTime(2025, 3, 20, 10, 0, 0));
         using var context = new SignedIn(server);
         await context.SeedAsync("March form");
         server.Now = new DateTime(2025, 5, 14, 10, 0, 0);
         await context.SeedAsync("May form");
+        server.Now = new DateTime(2025, 7, 1);
+        await context.SeedAsync("July form");
         var app = context.RenderAt("purchaserequisitionform?Mode=Grid");
-        app.WaitForAssertion(() => Assert.Contains("2 record(s)", app.Markup), Timeout);
+        app.WaitForAssertion(() => Assert.Contains("3 record(s)", app.Markup), Timeout);
 
         app.Mode("Quarter");
         app.Pick("2025-Q2");
@@ -146,6 +148,7 @@ public class ListTests
             Assert.Contains("1 record(s)", app.Markup);
             Assert.Contains("May form", app.Markup);
             Assert.DoesNotContain("March form", app.Markup);
+            Assert.DoesNotContain("July form", app.Markup);
             Assert.Equal("2025-Q2", app.Find(".ant-picker-input input").GetAttribute("value"));
         }, Timeout);
         var address = context.Services.GetRequiredService<NavigationManager>().Uri;

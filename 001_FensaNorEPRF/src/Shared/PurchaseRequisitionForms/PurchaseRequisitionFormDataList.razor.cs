@@ -269,7 +269,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             if (EPRFFilter.StartDate != null)
             {
-                query = query.Where(x => x.CreatedDateTime >= EPRFFilter.StartDate.ToUniversalTime() && x.CreatedDateTime <= EPRFFilter.EndDate.ToUniversalTime());
+                query = query.Where(x => x.CreatedDateTime >= EPRFFilter.StartDate.ToUniversalTime() && x.CreatedDateTime < EPRFFilter.EndDate.ToUniversalTime());
             }
 
             if (EPRFFilter.MaximoStatus != null)
