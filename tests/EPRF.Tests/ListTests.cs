@@ -18,7 +18,7 @@ public class ListTests
 
     private sealed class SignedIn : EPRFTestContext
     {
-        public SignedIn(ServicesFactory? server = null) : base("originator@eprf.local", server)
+        public SignedIn(ServicesFactory? server = null, string email = "originator@eprf.local") : base(email, server)
         {
             // The template's AntDesign Descriptions read the window width on first render.
             JSInterop.Setup<HtmlElement>("AntDesign.interop.domInfoHelper.getInfo", _ => true).SetResult(new HtmlElement { ClientWidth = 1920 });
@@ -75,7 +75,8 @@ public class ListTests
     [Fact]
     public async Task A_form_opens_by_its_address_and_an_unknown_id_warns_and_returns_to_the_list()
     {
-        using var context = new SignedIn();
+        using var server = new ServicesFactory();
+        using var context = new SignedIn(server);
         var form = await context.SeedAsync("Pump seal");
         var navigationManager = context.Services.GetRequiredService<NavigationManager>();
 
@@ -87,6 +88,17 @@ public class ListTests
 
         navigationManager.NavigateTo($"purchaserequisitionform/{form.Id}");
         app.WaitForAssertion(() => Assert.Contains("value=\"Pump seal\"", app.Markup), Timeout);
+
+        // Leaving the form asks first, then goes where the user went.
+        navigationManager.NavigateTo("Dashboard");
+        app.WaitForAssertion(() => app.FindAll(".ant-modal-confirm-btns button").Single(b => b.TextContent.Trim() == "Yes").Click(), Timeout);
+        app.WaitForAssertion(() => Assert.Equal("http://localhost/Dashboard", navigationManager.Uri), Timeout);
+
+        // A role without the read permission is refused the form's address too.
+        using var guest = new SignedIn(server, "guest@eprf.local");
+        var refused = guest.RenderAt($"purchaserequisitionform/{form.Id}");
+        refused.WaitForAssertion(() => Assert.Contains("You are not authorized to open this page.", refused.Markup), Timeout);
+        Assert.DoesNotContain("Pump seal", refused.Markup);
     }
 
     [Fact]
@@ -95,13 +107,25 @@ public class ListTests
         using var server = new ServicesFactory();
         using var context = new SignedIn(server);
         await context.SeedAsync("Pump draft", Status.Draft);
+        var gone = await context.SeedAsync("Gone draft", Status.Draft);
         var app = context.RenderAt("purchaserequisitionform?Status=Draft");
-        app.WaitForAssertion(() => Assert.Contains("Pump draft", app.Markup), Timeout);
+        app.WaitForAssertion(() => Assert.Contains("Gone draft", app.Markup), Timeout);
+        void Delete(string title)
+        {
+            app.WaitForAssertion(() => app.FindAll("button").Single(b => b.TextContent.Trim() == "Delete" && b.Closest(".rz-card")!.TextContent.Contains(title)).Click(), Timeout);
+            app.WaitForAssertion(() => app.FindAll(".ant-modal-confirm-btns button").Single(b => b.TextContent.Trim() == "OK").Click(), Timeout);
+        }
 
-        await app.InvokeAsync(() => app.FindAll("button").Single(b => b.TextContent.Trim() == "Delete").Click());
-        app.WaitForAssertion(() => Assert.Contains("Are you sure want to delete", app.Markup), Timeout);
-        app.FindAll(".ant-modal-confirm-btns button").Single(b => b.TextContent.Trim() == "OK").Click();
+        // A draft deleted meanwhile (in another tab): the failure is shown and the list reloaded.
+        server.Services.GetRequiredService<EprfStore>().Forms.Remove(gone.Id);
+        Delete("Gone draft");
+        app.WaitForAssertion(() =>
+        {
+            Assert.Contains(context.Services.GetRequiredService<NotificationService>().Messages, m => m.Severity == NotificationSeverity.Error);
+            Assert.Contains("1 record(s)", app.Markup);
+        }, Timeout);
 
+        Delete("Pump draft");
         app.WaitForAssertion(() => Assert.Empty(server.Services.GetRequiredService<EprfStore>().Forms.All()), Timeout);
         app.WaitForAssertion(() => Assert.Contains("0 record(s)", app.Markup), Timeout);
     }
@@ -154,6 +178,25 @@ public class ListTests
         var address = context.Services.GetRequiredService<NavigationManager>().Uri;
         Assert.Contains("StartDate=", address);
         Assert.Contains("EndDate=", address);
+    }
+
+    [Fact]
+    public async Task The_grid_shows_the_error_and_stops_loading_when_the_service_fails()
+    {
+        using var server = new ServicesFactory();
+        using var context = new SignedIn(server);
+        await context.SeedAsync("Pump seal");
+        var app = context.RenderAt("purchaserequisitionform?Mode=Grid");
+        app.WaitForAssertion(() => Assert.Contains("1 record(s)", app.Markup), Timeout);
+
+        server.Dispose();
+        await app.InvokeAsync(() => app.Find("input[aria-label^='Title filter value']").Change("SEAL"));
+
+        app.WaitForAssertion(() =>
+        {
+            Assert.Contains(context.Services.GetRequiredService<NotificationService>().Messages, m => m.Severity == NotificationSeverity.Error);
+            Assert.Empty(app.FindAll(".rz-datatable-loading"));
+        }, Timeout);
     }
 
     [Fact]

@@ -8,11 +8,13 @@ using Bunit;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.Approvals;
 using EPRFODataService.Brinotro.Service.EPRF.Domain.PurchaseRequisitionForms;
 using FensaNor.EPRF.Domain.DataSources;
+using FensaNor.EPRF.Domain.NotificationAPI;
 using FensaNor.EPRF.Domain.PurchaseRequisitionForms;
 using FensaNor.EPRF.Shared.PurchaseRequisitionForms;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Http;
 using Radzen;
 using Radzen.Blazor;
 
@@ -38,19 +40,27 @@ public class WorkflowTests : IDisposable
         Change(cut, "input[name=Title]", "Pumps");
         Act(cut, () => cut.FindAll("label.ant-radio-wrapper").Single(x => x.TextContent.Contains("Others")).Click());
         Change(cut, "input[placeholder='Please Specify Field.']", "Jetty");
-        foreach (var description in new[] { "Seal kit", "Gasket", "Valve" })
+        void AddItem(string description)
         {
             Click(cut, "Add New Item");
             Change(cut, "textarea[name=Description]", description);
             Act(cut, () => cut.FindAll(".rz-data-row li.rz-dropdown-item").Single(x => x.TextContent.Trim() == "Pcs").Click());
             Click(cut, "check");
         }
+        IEnumerable<string> Descriptions() => cut.FindAll(".rz-data-row").Select(x => x.QuerySelector("a")!.TextContent);
+        AddItem("Seal kit");
+        AddItem("Gasket");
         Click(cut, "edit");
         Change(cut, "textarea[name=Description]", "Seal kits");
+        Click(cut, "edit"); // the second row in edit beside the first, whose cancel restores its own values
         Click(cut, "close");
+        Click(cut, "close");
+        cut.WaitForAssertion(() => Assert.Equal(["Seal kit", "Gasket"], Descriptions()), Timeout);
         Click(cut, "edit");
         Change(cut, "textarea[name=Description]", "Seal kit set");
         Click(cut, "check");
+        AddItem("Valve"); // a row added after an edit was saved keeps what was typed into it
+        cut.WaitForAssertion(() => Assert.Equal(["Seal kit set", "Gasket", "Valve"], Descriptions()), Timeout);
         Click(cut, "delete", 2);
         Act(cut, () => cut.FindAll(".rz-data-row .rz-chkbox-box")[1].Click());
         Click(cut, "Delete Selected Items");
@@ -107,6 +117,25 @@ public class WorkflowTests : IDisposable
 
         cut.WaitForAssertion(() => Assert.Contains(originator.Warnings(), x => x == warning), Timeout);
         Assert.Null(await originator.StoredAsync(1));
+    }
+
+    [Fact]
+    public async Task A_submit_whose_emails_the_mail_service_fails_to_send_shows_the_error()
+    {
+        await SetApproversAsync();
+        using var originator = await SignInAsync("originator@eprf.local", services => services.Configure<HttpClientFactoryOptions>(nameof(INotificationAPIClient), options =>
+            options.HttpMessageHandlerBuilderActions.Add(builder => builder.PrimaryHandler = new SocketsHttpHandler { ConnectCallback = (_, _) => throw new HttpRequestException("The mail service is down.") })));
+        var form = originator.NewForm();
+        (form.Title, form.Justification, form.AuthorPosition) = ("Pumps", "<p>Worn seals</p>", "PRODUCTION TECHNICIAN");
+        form.PurchaseRequisitionFormDetail.Items.Add(NewItem("Seal kit"));
+        var cut = await originator.OpenAsync(form);
+
+        Click(cut, "Submit");
+        Click(cut, "Yes");
+
+        await EventuallyAsync(() => originator.StoredAsync(1), x => Assert.Equal(PurchaseRequisitionFormStep.EndorsementPendingForApproval, x?.CurrentStep));
+        cut.WaitForAssertion(() => Assert.Contains(originator.Services.GetRequiredService<Radzen.NotificationService>().Messages, x => x.Severity == NotificationSeverity.Error), Timeout);
+        Assert.Empty(await EmailsAsync());
     }
 
     [Fact]
@@ -368,10 +397,11 @@ public class WorkflowTests : IDisposable
         return (await originator.StoredAsync(form.Id))!;
     }
 
-    /// <summary>A user's context, its GlobalDataSource.User loaded as the layout loads it.</summary>
-    private async Task<SignedIn> SignInAsync(string email)
+    /// <summary>A user's context (its services changed first, where asked), its GlobalDataSource.User loaded as the layout loads it.</summary>
+    private async Task<SignedIn> SignInAsync(string email, Action<IServiceCollection>? services = null)
     {
         var context = new SignedIn(email, server);
+        services?.Invoke(context.Services);
         var principal = (await context.Services.GetRequiredService<AuthenticationStateProvider>().GetAuthenticationStateAsync()).User;
         context.Services.GetRequiredService<IGlobalDataSource>().User = await context.Services.GetRequiredService<FensaNor.EPRF.Infrastructure.UserService>().GetUserAsync(principal);
         return context;

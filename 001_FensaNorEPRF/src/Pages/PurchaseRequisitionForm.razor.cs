@@ -30,6 +30,7 @@ namespace FensaNor.EPRF.Pages
 		}
 	}
 
+	[Authorize(Policy = $"{nameof(PurchaseRequisitionForm)}.Read")]
 	[Route("/purchaserequisitionform/{Id:int}")]
 	public class PurchaseRequisitionFormPage : ComponentBase
 	{

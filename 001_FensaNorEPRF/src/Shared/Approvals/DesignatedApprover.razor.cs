@@ -424,7 +424,7 @@ public class DesignatedApprover : ComponentBase
             AffraNotificationService.NotifyException(ex);
         }
 
-        return (0, null);
+        return (0, []);
     }
 
     private IGenericService<User> GetGenericService(IServiceScope serviceScope)

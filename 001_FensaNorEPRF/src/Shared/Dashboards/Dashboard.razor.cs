@@ -364,6 +364,8 @@ public class Dashboard : ComponentBase
 
             if ((analyticDetailItems?.Count() ?? 0) == 0)
             {
+                await departmentTask;
+
                 ClearData();
 
                 AffraNotificationService.NotifyInfo("No data available.");

@@ -65,7 +65,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         private Item itemToInsert;
         private Item itemToUpdate;
 
-        private string itemBeforeString;
+        private readonly Dictionary<Item, string> itemBeforeStrings = [];
 
         private ICollection<PersonInCharge> personInCharges;
         private ICollection<UnitOfMeasure> unitOfMeasures;
@@ -476,7 +476,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         private async Task EditRow(Item item)
         {
             itemToUpdate = item;
-            itemBeforeString = System.Text.Json.JsonSerializer.Serialize(item);
+            itemBeforeStrings[item] = System.Text.Json.JsonSerializer.Serialize(item);
 
             await itemsGrid.EditRow(item);
         }
@@ -508,7 +508,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             itemToUpdate = null;
 
-            if (itemBeforeString != null)
+            if (itemBeforeStrings.Remove(item, out var itemBeforeString))
             {
                 var itemBefore = System.Text.Json.JsonSerializer.Deserialize<Item>(itemBeforeString);
 
@@ -517,8 +517,6 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                     UpdateItem(item, itemBefore);
                 }
             }
-
-            itemBeforeString = null;
 
             itemsGrid.CancelEditRow(item);
         }
@@ -622,7 +620,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
             StateHasChanged();
         }
 
-        private async Task<ICollection<UserODataService.Brinotro.Service.User.Domain.Users.User>> GetUsersAsync(Expression<Func<UserODataService.Brinotro.Service.User.Domain.Users.User, bool>> predicate, int skip = 0, int top = 10)
+        private async Task<QueryCollection<UserODataService.Brinotro.Service.User.Domain.Users.User>> GetUsersAsync(Expression<Func<UserODataService.Brinotro.Service.User.Domain.Users.User, bool>> predicate, int skip = 0, int top = 10)
         {
             try
             {
@@ -642,10 +640,10 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 AffraNotificationService.NotifyException(ex);
             }
 
-            return null;
+            return new([], 0);
         }
 
-        private Task<ICollection<UserODataService.Brinotro.Service.User.Domain.Users.User>> GetUsersAsync(string name, int skip = 0, int top = 10)
+        private Task<QueryCollection<UserODataService.Brinotro.Service.User.Domain.Users.User>> GetUsersAsync(string name, int skip = 0, int top = 10)
         {
             return GetUsersAsync(x => x.Name.ToUpper().Contains(name.ToUpper()), skip, top);
         }

@@ -225,6 +225,10 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
             {
                 AffraNotificationService.NotifyException(ex);
             }
+            finally
+            {
+                isLoading = false;
+            }
         }
 
         /// <summary>
@@ -587,9 +591,6 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         /// Deletes.
         /// </summary>
         ///
-        ///
-        /// <exception cref="T:System.Exception">Thrown when an exception error condition occurs.</exception>
-        ///
         /// <param name="data">The data.</param>
         ///
         /// <returns>
@@ -604,13 +605,20 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             if (confirmResult == ConfirmResult.OK)
             {
-                using (var serviceScope = ServiceProvider.CreateScope())
+                try
                 {
-                    var serivce = GetGenericService(serviceScope);
+                    using (var serviceScope = ServiceProvider.CreateScope())
+                    {
+                        var serivce = GetGenericService(serviceScope);
 
-                    await serivce.DeleteAsync(data);
+                        await serivce.DeleteAsync(data);
 
-                    AffraNotificationService.NotifyItemDeleted();
+                        AffraNotificationService.NotifyItemDeleted();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AffraNotificationService.NotifyException(ex);
                 }
             }
 

@@ -527,7 +527,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
         {
             foreach (var file in e.GetMultipleFiles(30))
             {
-                var result = await WorkspaceService!.UploadAsync(folder, new FileParameter(file.OpenReadStream(maxAllowedSize: 512_000_000), file.Name));
+                await using var stream = file.OpenReadStream(maxAllowedSize: 512_000_000);
+                var result = await WorkspaceService!.UploadAsync(folder, new FileParameter(stream, file.Name));
 
                 if (result is not null)
                 {
@@ -901,7 +902,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 Users = new Collection<string>(oimApprovers.Select(x => x.Email).ToList()),
             });
 
-            oimApprovers.DistinctBy(x => x.Email).Select(x => new SendEmailRequest
+            await Task.WhenAll(oimApprovers.DistinctBy(x => x.Email).Select(x => new SendEmailRequest
             {
                 Sender = "test@gmail.com",
                 Receipient = x.Email,
@@ -915,10 +916,10 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 }
             })
             .ToList()
-            .ForEach(item =>
+            .Select(item =>
             {
-                NotificationService!.SendEmailAsync(item);
-            });
+                return NotificationService!.SendEmailAsync(item);
+            }));
         }
         catch (Exception ex)
         {
@@ -947,7 +948,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 Users = new Collection<string>(operationEngineerApprovers.Select(x => x.Email).ToList())
             });
 
-            operationEngineerApprovers.Select(x => new SendEmailRequest
+            await Task.WhenAll(operationEngineerApprovers.Select(x => new SendEmailRequest
             {
                 Sender = "test@gmail.com",
                 Receipient = x.Email,
@@ -961,10 +962,10 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 }
             })
             .ToList()
-            .ForEach(item =>
+            .Select(item =>
             {
-                NotificationService!.SendEmailAsync(item);
-            });
+                return NotificationService!.SendEmailAsync(item);
+            }));
         }
         catch (Exception ex)
         {
@@ -993,7 +994,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 Users = new Collection<string>(operationManagerApprovers.Select(x => x.Email).ToList())
             });
 
-            operationManagerApprovers.Select(x => new SendEmailRequest
+            await Task.WhenAll(operationManagerApprovers.Select(x => new SendEmailRequest
             {
                 Sender = "test@gmail.com",
                 Receipient = x.Email,
@@ -1007,10 +1008,10 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 }
             })
             .ToList()
-            .ForEach(item =>
+            .Select(item =>
             {
-                NotificationService!.SendEmailAsync(item);
-            });
+                return NotificationService!.SendEmailAsync(item);
+            }));
         }
         catch (Exception ex)
         {
@@ -1186,7 +1187,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                     }
                 };
 
-                NotificationService!.SendEmailAsync(emailRequest);
+                await NotificationService!.SendEmailAsync(emailRequest);
 
                 await SubmitForOperationEngineerApprovalAsync();
             }
@@ -1340,7 +1341,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                     }
                 };
 
-                NotificationService!.SendEmailAsync(emailRequest);
+                await NotificationService!.SendEmailAsync(emailRequest);
 
                 await SubmitApprovalForOperationManagerAsync();
             }
@@ -1557,7 +1558,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                         }
                     };
 
-                    NotificationService!.SendEmailAsync(emailRequest);
+                    await NotificationService!.SendEmailAsync(emailRequest);
                 }
             }
         }
@@ -1669,7 +1670,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 }
             };
 
-            NotificationService!.SendEmailAsync(emailRequest);
+            await NotificationService!.SendEmailAsync(emailRequest);
 
             foreach (var item in itemPICs)
             {
@@ -1687,7 +1688,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                     }
                 };
 
-                NotificationService!.SendEmailAsync(email);
+                await NotificationService!.SendEmailAsync(email);
             }
         }
         catch (Exception ex)
@@ -1723,7 +1724,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
         {
             context.PreventNavigation();
             isClosed = true;
-            NavigationManager!.NavigateTo("");
+            NavigationManager!.NavigateTo(context.TargetLocation);
         }
     }
 
