@@ -12,6 +12,7 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.TestHost;
 using Microsoft.Extensions.DependencyInjection;
+using Radzen.Blazor;
 using Dashboard = FensaNor.EPRF.Shared.Dashboards.Dashboard;
 using DashboardPage = FensaNor.EPRF.Pages.Dashboard;
 
@@ -143,6 +144,9 @@ public class DashboardTests
         {
             var statuses = Labels(cut, "Purchase Requisition Form Status");
             Assert.Equal(("1", "4"), (statuses["Rejected"], statuses["Total"]));
+            // the first card's Valid line leaves out the rejected June form
+            var valid = cut.FindComponent<RadzenLineSeries<AnalyticDetailItem>>().Instance;
+            Assert.Equal([3, 0], valid.Data.Select(x => (int)typeof(AnalyticDetailItem).GetProperty(valid.ValueProperty)!.GetValue(x)!));
             Assert.Equal(["May", "Jun"], Card(cut, "PRF Status based on Purchase Order Issuance").QuerySelectorAll(".rz-category-axis .rz-tick-text").Select(x => x.TextContent));
         }, TimeSpan.FromSeconds(10));
     }

@@ -224,6 +224,8 @@ public class ListTests
         using var server = new ServicesFactory();
         using var context = new SignedIn(server);
         var original = await context.SeedAsync("Pump seal", fieldOther: "Jetty");
+        server.Services.GetRequiredService<EprfStore>().Forms.Patch(original.Id, form => form.PurchaseRequisitionFormDetail!.Items =
+            [new() { Description = "Seal kit", Quantity = 2, MaximoPurchaseOrderNumber = "PO-778", MaximoPurchaseOrderStatus = "COMPLETE", IsItemReceived = true, PersonInCharge = new() { Email = "pic1@eprf.local" } }]);
         var app = context.RenderAt("purchaserequisitionform?Mode=Grid");
         app.WaitForAssertion(() => app.FindAll("td").First(td => td.TextContent.Contains("Pump seal")).ContextMenu(), Timeout);
 
@@ -236,6 +238,9 @@ public class ListTests
             var copy = Assert.Single(server.Services.GetRequiredService<EprfStore>().Forms.All(), f => f.Id != original.Id);
             Assert.Equal(("Pump seal", "Others", "Jetty"), (copy.Title, copy.Field.ToString(), copy.FieldOther));
             Assert.NotEqual(original.RecordNumber, copy.RecordNumber);
+            // the copy asks for the same items afresh: nothing of their order, receipt or person in charge
+            var item = Assert.Single(copy.PurchaseRequisitionFormDetail!.Items!);
+            Assert.Equal(("Seal kit", 2, null, false, null, false), (item.Description, item.Quantity, item.MaximoPurchaseOrderNumber, item.IsItemReceived, item.PersonInCharge?.Email, copy.ItemsReceived));
         }, Timeout);
     }
 }

@@ -586,7 +586,7 @@ public class Dashboard : ComponentBase
             chartBuilder.AddComponentParameter(1, "Smooth", true);
             chartBuilder.AddComponentParameter(2, "Data", items);
             chartBuilder.AddComponentParameter(3, "CategoryProperty", dateProperty);
-            chartBuilder.AddComponentParameter(4, "ValueProperty", "Total");
+            chartBuilder.AddComponentParameter(4, "ValueProperty", "Valid");
             chartBuilder.AddComponentParameter(5, "LineType", LineType.Dashed);
             chartBuilder.AddComponentParameter(6, "Title", "Valid");
             chartBuilder.AddAttribute(7, "ChildContent", (RenderFragment)(seriesBuilder =>

@@ -384,7 +384,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 CurrentStep = PurchaseRequisitionFormStep.InitialCreation,
                 PurchaseRequisitionFormDetail = new PurchaseRequisitionFormDetail()
                 {
-                    Items = data.PurchaseRequisitionFormDetail.Items,
+                    Items = new System.Collections.ObjectModel.Collection<Item>(data.PurchaseRequisitionFormDetail.Items.Select(x => new Item { Description = x.Description, Quantity = x.Quantity, UnitOfMeasure = x.UnitOfMeasure, PersonInCharge = new PersonInCharge() }).ToList()),
                     Endorsement = new EPRFODataService.Brinotro.Service.EPRF.Domain.Endorsements.Endorsement
                     {
                         OIMComment = string.Empty,
