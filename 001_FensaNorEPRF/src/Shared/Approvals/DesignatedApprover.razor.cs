@@ -259,14 +259,12 @@ public class DesignatedApprover : ComponentBase
     {
         isLoading = true;
 
-        var hasWritePermission = await UserService.CheckHasPermissionAsync(permission: new Permission
+        hasWritePermission = await UserService.CheckHasPermissionAsync(permission: new Permission
         {
             Name = "Approver",
             HasReadPermissoin = true,
             HasWritePermission = true
         });
-
-        this.hasWritePermission = hasWritePermission;
 
         using var serviceScope = ServiceProvider.CreateScope();
 
@@ -393,8 +391,7 @@ public class DesignatedApprover : ComponentBase
             predicate = x => x.Name.ToUpper().Contains(args.Filter.ToUpper());
         }
 
-        var result = await GetPersonInChargesAsync(predicate, args.Skip ?? 0, args.Top ?? 100);
-        return result;
+        return await GetPersonInChargesAsync(predicate, args.Skip ?? 0, args.Top ?? 100);
     }
 
     private async Task<(int Total, List<PersonInCharge> List)> GetPersonInChargesAsync(System.Linq.Expressions.Expression<Func<User, bool>> predicate, int skip = 0, int top = 10)
@@ -429,15 +426,11 @@ public class DesignatedApprover : ComponentBase
 
     private IGenericService<User> GetGenericService(IServiceScope serviceScope)
     {
-        var service = serviceScope.ServiceProvider.GetRequiredService<IUnitGenericService<User, IUserUnitOfWork>>();
-
-        return service;
+        return serviceScope.ServiceProvider.GetRequiredService<IUnitGenericService<User, IUserUnitOfWork>>();
     }
 
     private IGenericService<DesignatedApproverConfiguration> GetDesignatedApproverConfigurationService(IServiceScope serviceScope)
     {
-        var service = serviceScope.ServiceProvider.GetRequiredService<IUnitGenericService<DesignatedApproverConfiguration, IEPRFUnitOfWork>>();
-
-        return service;
+        return serviceScope.ServiceProvider.GetRequiredService<IUnitGenericService<DesignatedApproverConfiguration, IEPRFUnitOfWork>>();
     }
 }

@@ -62,7 +62,7 @@ namespace FensaNor.EPRF.Shared.Commons
             builder.AddComponentParameter(6, "AllowSelectAll", true);
             builder.AddComponentParameter(7, "Multiple", Multiple);
             // Stays null until the first LoadData call completes.
-            builder.AddComponentParameter(8, "Data", (System.Collections.IEnumerable)departments);
+            builder.AddComponentParameter(8, "Data", departments);
             builder.AddComponentParameter(9, "LoadData", EventCallback.Factory.Create<LoadDataArgs>(this, LoadDepartmentDataAsync));
             builder.CloseComponent();
         }

@@ -85,17 +85,17 @@ public class RangePicker : ComponentBase
         {
             itemsBuilder.OpenComponent<RadzenSelectBarItem>(17);
             itemsBuilder.AddComponentParameter(18, "Text", "Month");
-            itemsBuilder.AddComponentParameter(19, "Value", (object)"month");
+            itemsBuilder.AddComponentParameter(19, "Value", "month");
             itemsBuilder.CloseComponent();
 
             itemsBuilder.OpenComponent<RadzenSelectBarItem>(20);
             itemsBuilder.AddComponentParameter(21, "Text", "Quarter");
-            itemsBuilder.AddComponentParameter(22, "Value", (object)"quarter");
+            itemsBuilder.AddComponentParameter(22, "Value", "quarter");
             itemsBuilder.CloseComponent();
 
             itemsBuilder.OpenComponent<RadzenSelectBarItem>(23);
             itemsBuilder.AddComponentParameter(24, "Text", "Year");
-            itemsBuilder.AddComponentParameter(25, "Value", (object)"year");
+            itemsBuilder.AddComponentParameter(25, "Value", "year");
             itemsBuilder.CloseComponent();
 
             // The range option is left out when DisableRangePicker is set, so only the three
@@ -104,7 +104,7 @@ public class RangePicker : ComponentBase
             {
                 itemsBuilder.OpenComponent<RadzenSelectBarItem>(26);
                 itemsBuilder.AddComponentParameter(27, "Text", "Range");
-                itemsBuilder.AddComponentParameter(28, "Value", (object)"date");
+                itemsBuilder.AddComponentParameter(28, "Value", "date");
                 itemsBuilder.CloseComponent();
             }
         }));
@@ -178,10 +178,10 @@ public class RangePicker : ComponentBase
             return;
         }
 
-        // The picked end arrives at midnight, so adding 1440 minutes less one microsecond moves it
+        // The picked end arrives at midnight, so adding a day of minutes less one microsecond moves it
         // to 23:59:59.999999 of that day. The result is then capped at exactly one year after the
         // start. The entry is overwritten in the same array the picker passed in.
-        selectedDateTimes![1] = new(Math.Min((selectedDateTime!.Value.AddYears(1)).Ticks, ((selectedDateTimes[1]!.Value.AddMinutes(1440)).AddMicroseconds(-1)).Ticks));
+        selectedDateTimes![1] = new(Math.Min(selectedDateTime!.Value.AddYears(1).Ticks, selectedDateTimes[1]!.Value.AddMinutes(TimeSpan.MinutesPerDay).AddMicroseconds(-1).Ticks));
 
         // ToUniversalTime converts a Local or Unspecified value from the local time zone and
         // leaves a Utc value unchanged.

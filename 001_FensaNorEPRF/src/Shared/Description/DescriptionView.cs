@@ -12,24 +12,24 @@ public class DescriptionView : ComponentBase
     [Parameter]
     public RenderFragment? ChildContent { get; set; }
 
-    protected override void BuildRenderTree(RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        __builder.OpenElement(0, "div");
-        __builder.AddAttribute(1, "class", "ant-descriptions ant-descriptions-bordered ant-descriptions-small");
-        __builder.OpenElement(2, "div");
-        __builder.AddAttribute(3, "class", "ant-descriptions-view");
-        __builder.OpenElement(4, "table");
-        __builder.OpenElement(5, "tbody");
-        __builder.OpenElement(6, "tr");
-        __builder.AddAttribute(7, "class", "ant-descriptions-row row");
+        builder.OpenElement(0, "div");
+        builder.AddAttribute(1, "class", "ant-descriptions ant-descriptions-bordered ant-descriptions-small");
+        builder.OpenElement(2, "div");
+        builder.AddAttribute(3, "class", "ant-descriptions-view");
+        builder.OpenElement(4, "table");
+        builder.OpenElement(5, "tbody");
+        builder.OpenElement(6, "tr");
+        builder.AddAttribute(7, "class", "ant-descriptions-row row");
         // All child content goes inside that single row, so callers supply their own th and td
         // cells; the five CloseElement calls that follow match the five opened elements.
-        __builder.AddContent(8, ChildContent);
-        __builder.CloseElement();
-        __builder.CloseElement();
-        __builder.CloseElement();
-        __builder.CloseElement();
-        __builder.CloseElement();
+        builder.AddContent(8, ChildContent);
+        builder.CloseElement();
+        builder.CloseElement();
+        builder.CloseElement();
+        builder.CloseElement();
+        builder.CloseElement();
 
     }
 }

@@ -121,12 +121,11 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                     {
                         query = query.Where(x => x.Name.ToUpper().Contains(args.Filter.ToUpper()));
                     }
-                    var personInCharges = await query
+                    personInCharges = await query
                         .OrderByDescending(x => x.Name)
                         .Skip(args.Skip.GetValueOrDefault())
                         .Take(args.Top.GetValueOrDefault(10))
                         .ToCollectionAsync(true);
-                    this.personInCharges = personInCharges;
                     usersCount = personInCharges.Count;
                 }
             }

@@ -317,7 +317,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         editBuilder.AddAttribute(1, "Name", "TargetDeliveryDateTime");
                         editBuilder.AddAttribute(2, "Disabled", IsDisablePoNumberField());
                         editBuilder.AddAttribute(3, "DateFormat", "d");
-                        editBuilder.AddAttribute(4, "Value", (object)item.TargetDeliveryDateTimeUI);
+                        editBuilder.AddAttribute(4, "Value", item.TargetDeliveryDateTimeUI);
                         editBuilder.AddAttribute(5, "ValueChanged", EventCallback.Factory.Create<DateTime?>(this, value => item.TargetDeliveryDateTimeUI = value));
                         editBuilder.AddAttribute(6, "ValueExpression", (Expression<Func<DateTime?>>)(() => item.TargetDeliveryDateTimeUI));
                         editBuilder.CloseComponent();
@@ -785,7 +785,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 }
 
                 item.IsItemReceived = true;
-                item.ItemReceivedDateTime = (DateTimeOffset)DateTime.UtcNow;
+                item.ItemReceivedDateTime = DateTime.UtcNow;
             }
 
             selectedItems = null;

@@ -35,7 +35,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 {
     public class PurchaseRequisitionFormDataList : ComponentBase
     {
-        readonly Func<double, string> _fortmat1 = p => $"{p} %";
+        readonly Func<double, string> percentageFormat = p => $"{p} %";
         private Virtualize<PurchaseRequisitionForm> virtualize;
         List<PurchaseRequisitionForm> PurchaseRequisitionForms;
         RadzenDataGrid<PurchaseRequisitionForm> grid;
@@ -187,8 +187,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
         protected override async Task OnInitializedAsync()
         {
             EPRFFilter = new CommonFilter(navigationManager);
-            bool hasPermision = await UserService.CheckHasPermissionAsync(null, new Permission { Name = "PurchaseRequisitionForm", HasReadPermissoin = true, HasWritePermission = true});
-            isUserHavePermission = hasPermision;
+            isUserHavePermission = await UserService.CheckHasPermissionAsync(null, new Permission { Name = "PurchaseRequisitionForm", HasReadPermissoin = true, HasWritePermission = true});
             initLoading = false;
         }
 
@@ -252,7 +251,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             if (EPRFFilter.Status != null)
             {
-                var status = (Status)Enum.Parse(typeof(Status), EPRFFilter.Status);
+                var status = Enum.Parse<Status>(EPRFFilter.Status);
 
                 if (status == Status.Draft)
                     query = query.Where(prf => prf.Status == status).Where(prf => prf.OriginatorEmail == GlobalDataSource.User.Email);
@@ -266,7 +265,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
 
             if (EPRFFilter.ApprovalStatus != null)
             {
-                var status = (ApprovalStatus)Enum.Parse(typeof(ApprovalStatus), EPRFFilter.ApprovalStatus);
+                var status = Enum.Parse<ApprovalStatus>(EPRFFilter.ApprovalStatus);
 
                 query = query.Where(prf => prf.ApprovalStatus == status);
             }
@@ -311,7 +310,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 using (var serviceScope = ServiceProvider.CreateScope())
                 {
                     var ePRFResponse = await GetPurchaseRequisitionFormQuery(serviceScope)
-                        .OrderByDescending(moc => moc.CreatedDateTime)
+                        .OrderByDescending(prf => prf.CreatedDateTime)
                         .Skip(request.StartIndex)
                         .Take(request.Count)
                         .ToCollectionAsync(count: true);
@@ -468,16 +467,16 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 {
                     using (var serviceScope = ServiceProvider.CreateScope())
                     {
-                        var serivce = GetGenericService(serviceScope);
+                        var service = GetGenericService(serviceScope);
 
                         if (purchaseRequisitionForm.Id > 0)
                         {
-                            await serivce.UpdateAsync(purchaseRequisitionForm, purchaseRequisitionForm.Id);
+                            await service.UpdateAsync(purchaseRequisitionForm, purchaseRequisitionForm.Id);
                             AffraNotificationService.NotifyItemUpdated();
                         }
                         else
                         {
-                            await serivce.InsertAsync(purchaseRequisitionForm);
+                            await service.InsertAsync(purchaseRequisitionForm);
                             AffraNotificationService.NotifyItemCreated();
                         }
                     }
@@ -516,20 +515,20 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 {
                     using (var serviceScope = ServiceProvider.CreateScope())
                     {
-                        var serivce = GetGenericService(serviceScope);
+                        var service = GetGenericService(serviceScope);
 
                         if (data.Id > 0)
                         {
                             isLoading = true;
 
-                            await serivce.UpdateAsync(data, data.Id);
+                            await service.UpdateAsync(data, data.Id);
                             AffraNotificationService.NotifyItemUpdated();
                         }
                         else
                         {
                             isLoading = true;
 
-                            await serivce.InsertAsync(data);
+                            await service.InsertAsync(data);
                             AffraNotificationService.NotifyItemCreated();
                         }
                     }
@@ -609,9 +608,9 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                 {
                     using (var serviceScope = ServiceProvider.CreateScope())
                     {
-                        var serivce = GetGenericService(serviceScope);
+                        var service = GetGenericService(serviceScope);
 
-                        await serivce.DeleteAsync(data);
+                        await service.DeleteAsync(data);
 
                         AffraNotificationService.NotifyItemDeleted();
                     }
@@ -1082,13 +1081,13 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                     {
                         menuBuilder.OpenComponent<RadzenMenuItem>(6);
                         menuBuilder.AddAttribute(7, "Text", "Edit ...");
-                        menuBuilder.AddAttribute(8, "Value", (object)1);
+                        menuBuilder.AddAttribute(8, "Value", 1);
                         menuBuilder.AddAttribute(9, "Icon", "description");
                         menuBuilder.AddAttribute(10, "Visible", hasRowData);
                         menuBuilder.CloseComponent();
                         menuBuilder.OpenComponent<RadzenMenuItem>(20);
                         menuBuilder.AddAttribute(21, "Text", "Duplicate ...");
-                        menuBuilder.AddAttribute(22, "Value", (object)3);
+                        menuBuilder.AddAttribute(22, "Value", 3);
                         menuBuilder.AddAttribute(23, "Icon", "content_copy");
                         menuBuilder.AddAttribute(24, "Visible", hasRowData);
                         menuBuilder.CloseComponent();
@@ -1096,7 +1095,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                         {
                             menuBuilder.OpenComponent<RadzenMenuItem>(11);
                             menuBuilder.AddAttribute(12, "Text", "Delete ...");
-                            menuBuilder.AddAttribute(13, "Value", (object)2);
+                            menuBuilder.AddAttribute(13, "Value", 2);
                             menuBuilder.AddAttribute(14, "Icon", "delete");
                             menuBuilder.AddAttribute(15, "Visible", hasRowData);
                             menuBuilder.CloseComponent();
@@ -1104,7 +1103,7 @@ namespace FensaNor.EPRF.Shared.PurchaseRequisitionForms
                     }
                     menuBuilder.OpenComponent<RadzenMenuItem>(16);
                     menuBuilder.AddAttribute(17, "Text", "Refresh");
-                    menuBuilder.AddAttribute(18, "Value", (object)4);
+                    menuBuilder.AddAttribute(18, "Value", 4);
                     menuBuilder.AddAttribute(19, "Icon", "refresh");
                     menuBuilder.CloseComponent();
                 }));

@@ -1526,8 +1526,8 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
 
                 using var scope = ServiceProvider!.CreateScope();
                 var messageService = GetGenericNotificationService(scope);
-                var technicalAssistantUser = await GetGenericService(scope).Get().Where(x => x.Position.Trim().ToUpper().Contains(OffshoreOperationCoordinator)).OrderByDescending(x => x.Name).ToCollectionAsync();
-                var targetUsers = technicalAssistantUser.Select(x => new PersonInCharge { Email = x.Email, DepartmentCode = x.Department, Name = x.Name }).ToList();
+                var offshoreOperationCoordinatorUser = await GetGenericService(scope).Get().Where(x => x.Position.Trim().ToUpper().Contains(OffshoreOperationCoordinator)).OrderByDescending(x => x.Name).ToCollectionAsync();
+                var targetUsers = offshoreOperationCoordinatorUser.Select(x => new PersonInCharge { Email = x.Email, DepartmentCode = x.Department, Name = x.Name }).ToList();
                 targetUsers.Add(new PersonInCharge { Email = Item.OriginatorEmail, Name = Item.CreatedBy });
                 targetUsers.Add(Item.PurchaseRequisitionFormDetail.OperationEngineerEvaluation.PersonInCharge);
                 targetUsers = targetUsers.DistinctBy(x => x.Email).ToList();
