@@ -26,7 +26,7 @@ namespace FensaNor.EPRF.Domain.Extensions
             int pendingOMCount = analyticDetail.ApprovalStatuses.Where(x => x.ApprovalStatus == ApprovalStatus.PendingForOperationManagerApproval || x.ApprovalStatus == ApprovalStatus.OperationEngineerApproved)?.Sum(x => x.Count) ?? 0;
 
 
-            var item = new AnalyticDetailItem()
+            return new AnalyticDetailItem()
             {
                 DateString = date.ToString("yyyy-MM-dd"),
                 Date = date,
@@ -50,8 +50,6 @@ namespace FensaNor.EPRF.Domain.Extensions
                 PendingOperationEngineer = pendingOECount,
                 PendingOperationManager = pendingOMCount
             };
-
-            return item;
         }
     }
 }

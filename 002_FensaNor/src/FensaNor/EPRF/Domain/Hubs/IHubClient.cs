@@ -2,9 +2,9 @@ using Brinotro.Core.Infrastructure.Hubs;
 
 namespace FensaNor.EPRF.Domain.Hubs;
 
-public interface IHubClient<T> where T: HubClientConfigurationsBase
+public interface IHubClient<TConfigurations> where TConfigurations: HubClientConfigurationsBase
 {
-    IHubSubscription Subscribe<T1>(ICollection<string> methodNames, Func<T1, Task> handler, CancellationToken cancellationToken = default);
+    IHubSubscription Subscribe<TMessage>(ICollection<string> methodNames, Func<TMessage, Task> handler, CancellationToken cancellationToken = default);
 }
 
 public interface IHubSubscription : IAsyncDisposable
