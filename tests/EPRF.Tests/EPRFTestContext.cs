@@ -51,7 +51,7 @@ public abstract class EPRFTestContext : BunitContext
         ownsServer = server is null;
         Server = server ?? new ServicesFactory();
         var configuration = new ConfigurationBuilder()
-            .AddJsonFile(Path.Combine(ServicesFactory.RepositoryRoot, "001_FensaNorEPRF", "src", "wwwroot", "appsettings.json"))
+            .AddJsonFile(Path.Combine(ServicesFactory.RepositoryRoot, "src", "FensaNor.EPRF", "wwwroot", "appsettings.json"))
             .Build();
         Services.RemoveAll<IAuthorizationService>();
         Services.RemoveAll<AuthenticationStateProvider>();
