@@ -178,7 +178,7 @@ public class RangePicker : ComponentBase
             return;
         }
 
-        // The picked end arrives at midnight, so adding a day of minutes less one microsecond moves it
+        // The picked end arrives at midnight, so adding a day's minutes less one microsecond moves it
         // to 23:59:59.999999 of that day. The result is then capped at exactly one year after the
         // start. The entry is overwritten in the same array the picker passed in.
         selectedDateTimes![1] = new(Math.Min(selectedDateTime!.Value.AddYears(1).Ticks, selectedDateTimes[1]!.Value.AddMinutes(TimeSpan.MinutesPerDay).AddMicroseconds(-1).Ticks));
