@@ -343,12 +343,12 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 taskDelegationOIM = GetDelegationPersonInChargeAsync(designatedApproverConfiguration
                 .OffshoreInstallationManagers.FirstOrDefault()!);
             }
-            var taskOIM = Task.FromResult((ICollection<PersonInCharge>)Array.Empty<PersonInCharge>());
+            var taskDelegationOIM2 = Task.FromResult((ICollection<PersonInCharge>)Array.Empty<PersonInCharge>());
 
             if (designatedApproverConfiguration.OffshoreInstallationManagers.Count > 1 &&
                  !string.IsNullOrEmpty(designatedApproverConfiguration.OffshoreInstallationManagers.LastOrDefault()))
             {
-                taskOIM = GetDelegationPersonInChargeAsync(designatedApproverConfiguration
+                taskDelegationOIM2 = GetDelegationPersonInChargeAsync(designatedApproverConfiguration
                 .OffshoreInstallationManagers.LastOrDefault()!);
             }
             var taskDelegationOperationEngineer = Task.FromResult((ICollection<PersonInCharge>)Array.Empty<PersonInCharge>());
@@ -371,7 +371,7 @@ public partial class PurchaseRequisitionFormTemplate : ComponentBase
                 .ToDictionary(x => x.Email, x => x);
 
             oimApprovers.AddRange(await taskDelegationOIM);
-            oimApprovers.AddRange(await taskOIM);
+            oimApprovers.AddRange(await taskDelegationOIM2);
             operationEngineerApprovers.AddRange(await taskDelegationOperationEngineer);
             operationManagerApprovers.AddRange(await taskDelegationOperationManager);
 
